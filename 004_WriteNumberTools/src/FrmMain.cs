@@ -414,7 +414,7 @@ namespace WriteNumberTools
                 }
 
                 //5.write mac from DB
-                if (Global.writeNumCfg.W_MAC_FromDB_After_W_SN)
+                if (Global.writeNumCfg.W_MAC_FromDB_After_W_IMEI)
                 {
                     if (data_read_dbsn != null && data_read_dbsn.ContainsKey("WIFI_MAC"))
                     {
