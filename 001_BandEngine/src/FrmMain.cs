@@ -1,10 +1,8 @@
 using System;
 using System.ComponentModel;
 using System.Windows.Forms;
-using Notion.MacroLog;
 using Notion.ProductionTools;
 using Notion.ProductionTools.Components;
-using Notion.ProductionTools.ProductEntity;
 using Notion.ProductionTools.AllEnum;
 using Notion.ProductionTools.Languages;
 using System.IO;
@@ -373,11 +371,11 @@ namespace BandEngine
             ShowNRFR1_3(NRFR1_3);
 
             //NRFR1_2
-            int NRFR1_2 = Convert.ToInt32(bandArr[6]);
+            long NRFR1_2 = Convert.ToInt64(bandArr[6]);
             ShowNRFR1_2(NRFR1_2);
 
             //NRFR1_1
-            int NRFR1_1 = Convert.ToInt32(bandArr[7]);
+            long NRFR1_1 = Convert.ToInt64(bandArr[7]);
             ShowNRFR1_1(NRFR1_1);
 
             //NRFR1_0
@@ -512,7 +510,7 @@ namespace BandEngine
         /// <summary>
         /// 显示NRFR1_1
         /// </summary>
-        private void ShowNRFR1_1(int nRFR1_1)
+        private void ShowNRFR1_1(long nRFR1_1)
         {
             string reasValue = Convert.ToString(nRFR1_1, 2).PadLeft(32, '0');
 
@@ -554,7 +552,7 @@ namespace BandEngine
         /// <summary>
         /// 显示NRFR1_2
         /// </summary>
-        private void ShowNRFR1_2(int nRFR1_2)
+        private void ShowNRFR1_2(long nRFR1_2)
         {
             string reasValue = Convert.ToString(nRFR1_2, 2).PadLeft(32, '0');
 
