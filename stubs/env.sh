@@ -1,0 +1,11 @@
+# Sourced by stubs/start and tests/run (bash): builds the modem-line ioctl stand-in (ptyioctl.c) into the
+# runtime folder stubs/run/ (git ignores it) and sets the environment every Mono run here needs.
+stubs_dir="$(cd "$(dirname "${BASH_SOURCE[0]}")" && pwd)"
+stubs_run="$stubs_dir/run"
+mkdir -p "$stubs_run"
+if [ ! -f "$stubs_run/libptyioctl.so" ] || [ "$stubs_dir/ptyioctl.c" -nt "$stubs_run/libptyioctl.so" ]; then
+    gcc -shared -fPIC -O2 -o "$stubs_run/libptyioctl.so.$$" "$stubs_dir/ptyioctl.c" -ldl
+    mv -f "$stubs_run/libptyioctl.so.$$" "$stubs_run/libptyioctl.so"
+fi
+export LD_PRELOAD="$stubs_run/libptyioctl.so${LD_PRELOAD:+:$LD_PRELOAD}"
+export MONO_IOMAP=all

@@ -1,0 +1,47 @@
+using System.Collections.Generic;
+using Notion.ProductionTools;
+using Notion.ProductionTools.Components;
+using Notion.ProductionTools.Service;
+using Xunit;
+
+namespace Tests
+{
+    public class DeviceLinkTests
+    {
+        [Fact]
+        public void PlatService_QueryAndSetAT_OverSerialPort_UnknownKeyFails()
+        {
+            using (new DeviceStand())
+            {
+                PlatService service = new PlatService(PlatformType.Qualcomm);
+                string value = "", msg = "";
+                Assert.True(service.QueryAT("IMEI", ref value, ref msg), msg);
+                Assert.Equal("868000031234561", value);
+
+                Assert.True(service.SetAT("CPVER", "NT_CP_V2.0.0,2026-12-11 07:00:00", ref msg), msg);
+                Assert.True(service.QueryAT("CPVER", ref value, ref msg), msg);
+                Assert.Equal("NT_CP_V2.0.0,2026-12-11 07:00:00", value);
+
+                msg = "";
+                Assert.False(service.QueryAT("NOSUCHKEY", ref value, ref msg));
+                Assert.Equal("AT+NOSUCHKEY? : ERROR", msg);
+            }
+        }
+
+        [Fact]
+        public void GetSystemPortName_FindsPluggedPortByPvid_NotUnplugged()
+        {
+            const string pvid = "VID_0000&PID_7E57";
+            const string absent = "VID_FFFF&PID_FFFF";
+            using (new DeviceStand(pvid))
+            {
+                Assert.Equal("COM3", Global.GetSystemPortName(pvid));
+                Assert.Equal("", Global.GetSystemPortName(absent));
+                string found = "";
+                Assert.Equal("COM3", Global.GetSystemPortName(new List<string> { absent, pvid }, ref found));
+                Assert.Equal(pvid, found);
+            }
+            Assert.True(DeviceStand.WaitUntil(() => Global.GetSystemPortName(pvid) == "", 5000), "still plugged after the stand-in stopped");
+        }
+    }
+}
