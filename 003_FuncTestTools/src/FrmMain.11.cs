@@ -1,25 +1,6 @@
 using Notion.ProductionTools;
 using Notion.ProductionTools.AllEnum;
-using Notion.ProductionTools.CommTools;
-using Notion.ProductionTools.CommTools.Camera;
-using Notion.ProductionTools.CommTools.OPSX01;
-using Notion.ProductionTools.CommTools.Packet;
-using Notion.ProductionTools.CommTools.Scan;
 using Notion.ProductionTools.Components;
-using Notion.ProductionTools.Configuration;
-using Notion.ProductionTools.DBHelper;
-using Notion.ProductionTools.RichText;
-using Notion.ProductionTools.SportsBracelet;
-using Notion.ProductionTools.SportsBracelet.Chengdu;
-using Notion.ProductionTools.SportsBracelet.Egis;
-using Notion.ProductionTools.SportsBracelet.HRT01;
-using Notion.ProductionTools.SportsBracelet.Huami;
-using Notion.ProductionTools.SportsBracelet.Verisilicon;
-using Notion.ProductionTools.SportsBracelet.VLL70;
-using Notion.ProductionTools.SportsBracelet.WarsawVob;
-using Notion.ProductionTools.SportsBracelet.WarsawWwb;
-using Notion.ProductionTools.licenseManage;
-using Notion.ProductionTools.Utils;
 using System;
 using System.Collections.Generic;
 using System.Diagnostics;
@@ -28,11 +9,8 @@ using System.IO;
 using System.Net.Sockets;
 using System.Threading;
 using System.Windows.Forms;
-using Touch.Verify;
 using NLog;
 using System.Management;
-using Touch.LogTool;
-using IniFile;
 
 namespace FuncTestTools
 {

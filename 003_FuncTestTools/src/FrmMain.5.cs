@@ -14,7 +14,6 @@ using Newtonsoft.Json;
 using Timer = System.Timers.Timer;
 using System.Timers;
 using Microsoft.Win32;
-using AuthAdmin;
 using Newtonsoft.Json.Linq;
 
 namespace FuncTestTools

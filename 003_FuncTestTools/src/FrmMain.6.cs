@@ -9,17 +9,10 @@ using System.Net.NetworkInformation;
 using NLog;
 using NLog.Config;
 using NLog.Targets;
-using Notion.Dom;
-using Notion.Assert;
-using Notion.Common;
-using Notion.DriverV4;
 
 using Notion.ProductionTools;
-using Notion.ProductionTools.Test;
-using Notion.FileStation;
 using Notion.ProductionTools.Components;
 using static Notion.ProductionTools.Components.InitialPlatform;
-using Notion.ProductionTools.Utils;
 
 namespace FuncTestTools
 {

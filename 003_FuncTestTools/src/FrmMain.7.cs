@@ -7,7 +7,6 @@ using System.Media;
 using System.Threading;
 using System.Windows.Forms;
 using Newtonsoft.Json;
-using AuthAdmin;
 using Notion.ProductionTools;
 using Notion.ProductionTools.Components;
 using Notion.ProductionTools.Service;

@@ -419,7 +419,7 @@ namespace FuncTestTools
 		{
 			if (e.KeyCode == Keys.D3 || e.KeyCode == Keys.NumPad3)
 			{
-				if ("YES".Equals(Global.oneKeyRead.LedTest_Onekey))
+				if (Global.oneKeyRead.LedTest_Onekey)
 				{
 					this.btnLedPass.PerformClick();
 					return;
@@ -427,7 +427,7 @@ namespace FuncTestTools
 			}
 			else if (e.KeyCode == Keys.D4 || e.KeyCode == Keys.NumPad4)
 			{
-				if ("YES".Equals(Global.oneKeyRead.LedTest_Onekey))
+				if (Global.oneKeyRead.LedTest_Onekey)
 				{
 					this.btnLedFail.PerformClick();
 					return;
@@ -435,7 +435,7 @@ namespace FuncTestTools
 			}
 			else if (e.KeyCode == Keys.D1 || e.KeyCode == Keys.NumPad1)
 			{
-				if ("YES".Equals(Global.oneKeyRead.OledTest_Onekey))
+				if (Global.oneKeyRead.OledTest_Onekey)
 				{
 					this.btnOledPass.PerformClick();
 					return;
@@ -443,7 +443,7 @@ namespace FuncTestTools
 			}
 			else if (e.KeyCode == Keys.D2 || e.KeyCode == Keys.NumPad2)
 			{
-				if ("YES".Equals(Global.oneKeyRead.OledTest_Onekey))
+				if (Global.oneKeyRead.OledTest_Onekey)
 				{
 					this.btnOledFail.PerformClick();
 				}

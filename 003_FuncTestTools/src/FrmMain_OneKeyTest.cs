@@ -2,13 +2,7 @@ using System;
 using System.Windows.Forms;
 using Notion.ProductionTools;
 using Notion.ProductionTools.Components;
-using Notion.ProductionTools.Modules;
 using Notion.ProductionTools.Service;
-using Notion.ProductionTools.DataCenter;
-using Notion.ProductionTools.Core;
-using Notion.ProductionTools.Update;
-using Notion.ProductionTools.Winform;
-using Notion.ProductionTools.Log;
 using Newtonsoft.Json.Linq;
 
 namespace FuncTestTools

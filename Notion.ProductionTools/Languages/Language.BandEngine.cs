@@ -5,13 +5,7 @@ namespace Notion.ProductionTools.Languages
     /// </summary>
     public partial class MeunLan
     {
-        public string menuFile;
-        public string menuAbout;
-        public string ConfigFile;
-        public string AsyncConfig;
-        public string OpenLog;
-        public string OpenWorkPath;
-        public string ATCmd;
+        // 菜单文字的字段在 Language.WriteNumber.cs (合并时去重)
     }
 
     /// <summary>
@@ -19,8 +13,6 @@ namespace Notion.ProductionTools.Languages
     /// </summary>
     public partial class MsgLan
     {
-        public string SerialConnect;
-        public string SerialDisConnect;
-        public string CloseApp;
+        // SerialConnect, SerialDisConnect, CloseApp 在 FuncTestLan.cs (合并时去重)
     }
 }

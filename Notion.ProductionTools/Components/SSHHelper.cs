@@ -1,0 +1,106 @@
+using System;
+using System.Net;
+using Notion.ProductionTools.Service;
+
+namespace Notion.ProductionTools
+{
+    /// <summary>
+    /// 与 AP 网关 (sshConfig.Gateway) 的 SSH 会话 (单例); Close 断开会话
+    /// </summary>
+    public class SSHHelperEx
+    {
+        private static readonly SSHHelperEx instance = new SSHHelperEx();
+        /// <summary>
+        /// 当前会话 (未连接时为 null)
+        /// </summary>
+        public IDisposable Session;
+
+        public static SSHHelperEx GetInstance() { return instance; }
+
+        public void Close()
+        {
+            if (Session != null)
+                Session.Dispose();
+            Session = null;
+        }
+    }
+
+    /// <summary>
+    /// 与模块网关 (sshConfig.ModuleGateway) 的 SSH 会话 (单例)
+    /// </summary>
+    public class SSHModelHelper
+    {
+        private static readonly SSHModelHelper instance = new SSHModelHelper();
+        public IDisposable Session;
+
+        public static SSHModelHelper GetInstance() { return instance; }
+
+        public void Close()
+        {
+            if (Session != null)
+                Session.Dispose();
+            Session = null;
+        }
+    }
+
+    /// <summary>
+    /// 与 CPE 网页 (http://sshConfig.Gateway) 的会话 (单例): 登录后的 cookie
+    /// </summary>
+    public class CPEHttpHelper
+    {
+        private static readonly CPEHttpHelper instance = new CPEHttpHelper();
+        public CookieContainer Cookies;
+
+        public static CPEHttpHelper GetInstance() { return instance; }
+
+        public void Close()
+        {
+            Cookies = null;
+        }
+    }
+
+    /// <summary>
+    /// CPE 的 SSH 服务开关: 以网页用户登录后开/关 SSH (经模块指令 WEBLOGIN / SSH)
+    /// </summary>
+    public static class SSHFunHelper
+    {
+        private static PlatService Service { get { return new PlatService(Global.platformType); } }
+
+        public static bool Login(ref string msg)
+        {
+            if (!Service.SetAT("WEBLOGIN", Global.appConfig.WebUIUser + "," + Global.appConfig.WebUIPassWord, ref msg))
+            {
+                msg = "Login webui error: " + msg;
+                return false;
+            }
+            msg = "Login webui success";
+            return true;
+        }
+
+        public static bool OpenSSH(ref string status, ref string msg)
+        {
+            bool ok = Service.SetAT("SSH", "1", ref msg);
+            status = ok ? "OK" : "FAIL";
+            msg = ok ? "Open SSH success" : "Open SSH fail: " + msg;
+            return ok;
+        }
+
+        public static bool CloseSSH(ref string status, ref string msg)
+        {
+            bool ok = Service.SetAT("SSH", "0", ref msg);
+            status = ok ? "OK" : "FAIL";
+            msg = ok ? "Close SSH success" : "Close SSH fail: " + msg;
+            return ok;
+        }
+
+        /// <summary>
+        /// SSH 服务状态: "1" 开, "0" 关
+        /// </summary>
+        public static bool CheckSSH(ref string status, ref string msg)
+        {
+            bool ok = Service.QueryAT("SSH", ref status, ref msg);
+            msg = ok ? "SSH status:" + status : "Check SSH fail: " + msg;
+            return ok;
+        }
+    }
+}
