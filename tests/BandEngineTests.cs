@@ -197,11 +197,13 @@ namespace Tests
                     Assert.Equal("5,15,7,480,134742239,1,2,0,0", Get<TextBox>(frm, "txtReadBand").Text);
                     Assert.True(Get<CheckBox>(frm, "chkBand2").Checked);
 
+                    SetDeviceBand(Band5G);
                     Get<ComboBox>(frm, "comboBox1").SelectedIndex = 1;
+                    Click(frm, "btnRead");
                     Get<TextBox>(frm, "txtWriteBand").Text = "12,15,7,480,134742237,3,0,32,1";
                     Click(frm, "btnWrite");
                     Assert.Equal("5G Band长度异常...", Get<ListView>(frm, "lvwMsg").Items[0].SubItems[1].Text);
-                    Assert.Equal("5,15,7,480,134742239,1,2,0,0", DeviceBand());
+                    Assert.Equal(Band5G, DeviceBand());
                 }
             }
         }

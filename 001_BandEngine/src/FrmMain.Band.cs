@@ -44,6 +44,9 @@ namespace BandEngine
             InitializeComponent();
             gsmBoxes = new CheckBox[] { chkPGSM900, chkDCSGSM1800, chkPCSGSM1900, chkEGSM900, chkGSM450, chkGSM480, chkGSM850 };
             umtsBoxes = Boxes("chkUBand", 1, 9);
+            // UBand5-9 接的是 CheckStateChanged; Mono 设置 Checked (Show* 解码) 时只触发 CheckedChanged, 故也接上 (重算结果相同)
+            for (int i = 4; i < umtsBoxes.Length; i++)
+                umtsBoxes[i].CheckedChanged += new EventHandler(this.UTMS_CheckedChanged);
             lteHBoxes = Boxes("chkBand", 33, 11);
             lteLBoxes = Boxes("chkBand", 1, 32);
             lteExtBoxes = Boxes("chkBand", 65, 9);
