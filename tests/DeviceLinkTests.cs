@@ -31,14 +31,15 @@ namespace Tests
         [Fact]
         public void GetSystemPortName_FindsPluggedPortByPvid_NotUnplugged()
         {
-            const string pvid = "VID_0000&PID_7E57";
+            string pvid = "VID_0000&PID_" + DeviceStand.WorktreeNumber().ToString("X4");
+            string port = "COM" + DeviceStand.WorktreeNumber();
             const string absent = "VID_FFFF&PID_FFFF";
-            using (new DeviceStand(pvid))
+            using (new DeviceStand(pvid, port))
             {
-                Assert.Equal("COM3", Global.GetSystemPortName(pvid));
+                Assert.Equal(port, Global.GetSystemPortName(pvid));
                 Assert.Equal("", Global.GetSystemPortName(absent));
                 string found = "";
-                Assert.Equal("COM3", Global.GetSystemPortName(new List<string> { absent, pvid }, ref found));
+                Assert.Equal(port, Global.GetSystemPortName(new List<string> { absent, pvid }, ref found));
                 Assert.Equal(pvid, found);
             }
             Assert.True(DeviceStand.WaitUntil(() => Global.GetSystemPortName(pvid) == "", 5000), "still plugged after the stand-in stopped");

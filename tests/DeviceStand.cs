@@ -8,25 +8,28 @@ using Notion.ProductionTools.Service;
 namespace Tests
 {
     /// <summary>
-    /// Starts the device stand-in the way stubs/start does: socat links a pseudo-terminal as COM3 in a fresh
-    /// folder (made the current directory, as the program's output folder is) and runs DeviceStub.exe on it
-    /// with a fresh state from the seeds. Global.serialsConfig.portName is set to COM3. Dispose stops it
-    /// (SIGTERM, the stand-in unplugs its port) and deletes the folder.
+    /// Starts the device stand-in the way stubs/start does: socat links a pseudo-terminal as COM3 (or port) in the fresh
+    /// folder stubs/run/devstand (made the current directory, as the program's output folder is) and runs
+    /// DeviceStub.exe on it with a fresh state from the seeds. Global.serialsConfig.portName is set to it.
+    /// Dispose stops it (SIGTERM, the stand-in unplugs its port) and deletes the folder.
+    /// The folder is the same on every run, so the stand-in's registry instance is one per worktree.
     /// The test process needs LD_PRELOAD=stubs/run/libptyioctl.so (tests/run sources stubs/env.sh).
     /// </summary>
     public sealed class DeviceStand : IDisposable
     {
         public static readonly string Root = Path.GetFullPath(Path.Combine(Path.GetDirectoryName(typeof(DeviceStand).Assembly.Location), "..", "..", "..", ".."));
-        public readonly string Dir = Path.Combine(Path.GetTempPath(), "devstand-" + Guid.NewGuid().ToString("N"));
+        public static readonly string Dir = Path.Combine(Root, "stubs", "run", "devstand");
         private readonly string oldDir = Environment.CurrentDirectory;
         private readonly Process socat;
 
-        public DeviceStand(string pvid = "")
+        public DeviceStand(string pvid = "", string port = "COM3")
         {
+            if (Directory.Exists(Dir))
+                Directory.Delete(Dir, true);
             Directory.CreateDirectory(Dir);
             string exe = Path.Combine(Root, "stubs", "DeviceStub", "bin", "Release", "net48", "DeviceStub.exe");
             ProcessStartInfo info = new ProcessStartInfo("socat",
-                "PTY,link=" + Dir + "/COM3,raw,echo=0 \"EXEC:mono " + exe + " COM3 " + Dir + "/state.json " + pvid + "\"")
+                "PTY,link=" + Dir + "/" + port + ",raw,echo=0 \"EXEC:mono " + exe + " " + port + " " + Dir + "/state.json" + (pvid.Length > 0 ? " " + pvid : "") + "\"")
             {
                 UseShellExecute = false,
                 WorkingDirectory = Dir,
@@ -36,10 +39,22 @@ namespace Tests
             socat.ErrorDataReceived += (s, e) => { };
             socat.BeginErrorReadLine();
             Environment.CurrentDirectory = Dir;
-            Global.serialsConfig.portName = "COM3";
+            Global.serialsConfig.portName = port;
             string response = "", msg = "";
-            if (!WaitUntil(() => File.Exists("COM3") && new PlatService(Global.platformType).SendAT("AT", ref response, ref msg, 1000)))
+            if (!WaitUntil(() => File.Exists(port) && new PlatService(Global.platformType).SendAT("AT", ref response, ref msg, 1000)))
                 throw new Exception("device stand-in did not answer: " + msg);
+        }
+
+        /// <summary>
+        /// A number of this worktree only: stand-ins of other worktrees on this machine (all on COM3, with the
+        /// default VID/PID) must not be taken for this test's port, as a COM name is unique on a real machine
+        /// </summary>
+        public static int WorktreeNumber()
+        {
+            uint hash = 2166136261;
+            foreach (char c in Root)
+                hash = (hash ^ c) * 16777619;
+            return (int)(hash & 0xFFFF);
         }
 
         public static bool WaitUntil(Func<bool> done, int ms = 15000)

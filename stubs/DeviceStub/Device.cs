@@ -158,7 +158,7 @@ namespace DeviceStub
             string stateFile = args.Length > 1 ? args[1] : Path.Combine(exeDir, "state", "device.json");
             Device device = new Device(Path.Combine(exeDir, "device"), stateFile);
 
-            UsbPort usb = new UsbPort(args.Length > 2 ? args[2] : ConfigurationManager.AppSettings["PVID"], portName, Path.GetFullPath(portName));
+            UsbPort usb = new UsbPort(args.Length > 2 && args[2].Length > 0 ? args[2] : ConfigurationManager.AppSettings["PVID"], portName, Path.GetFullPath(portName));
             usb.Plug();
             // socat 停止时把 SIGTERM 转给本程序: 拔出
             Thread signals = new Thread(() =>
@@ -166,7 +166,7 @@ namespace DeviceStub
                 UnixSignal[] watch = { new UnixSignal(Signum.SIGTERM), new UnixSignal(Signum.SIGINT), new UnixSignal(Signum.SIGHUP) };
                 UnixSignal.WaitAny(watch);
                 usb.Unplug();
-                Environment.Exit(0);
+                Syscall._exit(0);   // 主线程阻塞在 stdin 上, Environment.Exit 可能不返回
             });
             signals.IsBackground = true;
             signals.Start();
