@@ -29,6 +29,8 @@ namespace FuncTestTools
             if (box != null)
                 box.Text = value;
             data[key] = value;
+            if (re && string.IsNullOrEmpty(msg))
+                msg = key + ":" + value;
             if (re && !string.IsNullOrEmpty(rule) && !Global.CheckCompareItem(value, rule))
             {
                 msg = string.Format("{0} check error, read:{1} required:{2}", key, value, rule);
