@@ -12,7 +12,6 @@ using Notion.ProductionTools;
 using Notion.ProductionTools.Components;
 using Notion.ProductionTools.Config;
 using Notion.ProductionTools.Languages;
-using Notion.ProductionTools.Tools.Csharp;
 using Notion.ProductionTools.upgrade;
 using NLog;
 using WriteNumberTools.Class;
@@ -110,7 +109,7 @@ namespace WriteNumberTools
             if ("YES".Equals(Global.appConfig.chkIMEIResource))
             {
                 if (!NetDBHelper.ReadNetDB(Global.jointConfig.InterfaceAddress, condition_value,
-            Global.jointConfig.ProjectName, Global.jointConfig.SubProjectName, Global.jointConfig.Batch, out data_netfile, out p_msg, bc))
+            Global.jointConfig.ProjectName, Global.jointConfig.SubProjectName, Global.jointConfig.Batch, ref data_netfile, ref p_msg, bc))
                 {
                     AddToList(p_msg, AllEnum.MsgType.Fail);
                     return false;
@@ -118,7 +117,7 @@ namespace WriteNumberTools
             }
             else
             {
-                if (!MDBHelper.ReadDB(condition_value, "", conn, Global.appConfig.TableNameForRead, out data_netfile, out p_msg, bc, 0))
+                if (!MDBHelper.ReadDB(condition_value, "", conn, Global.appConfig.TableNameForRead, ref data_netfile, ref p_msg, bc, 0))
                 {
                     AddToList(p_msg, AllEnum.MsgType.Fail);
                     return false;
@@ -359,8 +358,8 @@ namespace WriteNumberTools
             {
                 string queryItem = data["PCBASN"];
                 string mConnIti = Global.workPath + Global.appConfig.DbNameForRead;
-                Dictionary<String, String> allData;
-                if (!(MDBHelper.ReadDB(queryItem, "", mConnIti, Global.appConfig.TableNameForRead, out allData, out read_msg, AllEnum.SelectCondition.SN, 0)))
+                Dictionary<String, String> allData = null;
+                if (!(MDBHelper.ReadDB(queryItem, "", mConnIti, Global.appConfig.TableNameForRead, ref allData, ref read_msg, AllEnum.SelectCondition.SN, 0)))
                 {
                     AddToList(read_msg, AllEnum.MsgType.Fail);
                     return false;
@@ -407,7 +406,7 @@ namespace WriteNumberTools
                 string item_sn = textBox_readsn.Text;
                 Dictionary<String, String> data_read_dbsn = null;
                 if (!(MDBHelper.ReadDB(item_sn, "", conn,
-                    Global.appConfig.TableNameForRead, out data_read_dbsn, out p_msg, AllEnum.SelectCondition.SN, 0)))
+                    Global.appConfig.TableNameForRead, ref data_read_dbsn, ref p_msg, AllEnum.SelectCondition.SN, 0)))
                 {
                     AddToList(p_msg, AllEnum.MsgType.Fail);
                     return false;
@@ -475,7 +474,7 @@ namespace WriteNumberTools
                 {
                     if (!(NetDBHelper.ReadNetDB(Global.jointConfig.InterfaceAddress, imeistr,
                 Global.jointConfig.ProjectName, Global.jointConfig.SubProjectName,
-                Global.jointConfig.Batch, out data_readpcbasn, out p_msg, AllEnum.SelectCondition.IMEI)))
+                Global.jointConfig.Batch, ref data_readpcbasn, ref p_msg, AllEnum.SelectCondition.IMEI)))
                     {
                         AddToList(p_msg, AllEnum.MsgType.Fail);
                         textBox_writeimei.Focus();
@@ -486,7 +485,7 @@ namespace WriteNumberTools
                 else
                 {
                     if (!(MDBHelper.ReadDB(imeistr, "", conn,
-                   Global.appConfig.TableNameForRead, out data_readpcbasn, out p_msg, AllEnum.SelectCondition.IMEI, 0)))
+                   Global.appConfig.TableNameForRead, ref data_readpcbasn, ref p_msg, AllEnum.SelectCondition.IMEI, 0)))
                     {
                         AddToList(p_msg, AllEnum.MsgType.Fail);
                         textBox_writeimei.Focus();

@@ -29,6 +29,14 @@ namespace Notion.ProductionTools.Service
             return WriteNumber("WIFIMAC", mac, ref msg);
         }
 
+        /// <summary>
+        /// 写 (LAN) MAC
+        /// </summary>
+        public bool WriteMAC(string mac, ref string msg)
+        {
+            return WriteNumber("MAC", mac, ref msg);
+        }
+
         public bool Write5GWIFIMAC(string mac, ref string msg)
         {
             return WriteNumber("WIFIMAC5G", mac, ref msg);
