@@ -224,11 +224,14 @@ namespace WriteNumberTools
                 if (online != last)
                 {
                     last = online;
-                    if (IsDisposed)
+                    try
+                    {
+                        Invoke(new EventHandler((s, i) => picture_netstate.Image = online ? Resource.greenLed : Resource.redLed));
+                    }
+                    catch (Exception) when (IsDisposed || Disposing)
                     {
                         return;
                     }
-                    Invoke(new EventHandler((s, i) => picture_netstate.Image = online ? Resource.greenLed : Resource.redLed));
                     Global.logger.Log(LogLevel.Info, "Network " + Global.sshConfig.Gateway + ":" + Global.sshConfig.port + (online ? " online" : " offline"));
                 }
                 Thread.Sleep(2000);
