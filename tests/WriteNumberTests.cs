@@ -25,14 +25,14 @@ namespace Tests
         {
             using (DeviceStand device = new DeviceStand())
             {
-                File.Copy(ConfigFile, Path.Combine(device.Dir, "SystemConfig.xml"));
-                SystemConfig.ProgramName = device.Dir;   // config file: <Dir>/SystemConfig.xml
+                File.Copy(ConfigFile, Path.Combine(DeviceStand.Dir, "SystemConfig.xml"));
+                SystemConfig.ProgramName = DeviceStand.Dir;   // config file: <Dir>/SystemConfig.xml
                 SystemConfig.WriteConfigData("COMWaitTime", "0", true);
                 SystemConfig.WriteConfigData("ResetWaitTime", "0", true);
                 for (int i = 0; i < settings.Length; i += 2)
                     SystemConfig.WriteConfigData(settings[i], settings[i + 1], true);
                 typeof(FrmMain).Assembly.GetType("WriteNumberTools.Program").GetMethod("LoadGlobal").Invoke(null, null);
-                Notion.ProductionTools.Global.workPath = device.Dir + "/";
+                Notion.ProductionTools.Global.workPath = DeviceStand.Dir + "/";
                 using (FrmMain form = new FrmMain())
                 {
                     form.Show();
@@ -121,7 +121,7 @@ namespace Tests
         {
             WithForm((form, device) =>
             {
-                MakeDB(Path.Combine(device.Dir, "numbers.db"));
+                MakeDB(Path.Combine(DeviceStand.Dir, "numbers.db"));
                 Enter(form, "textBox_writeimei");
                 Assert.Equal("imei length < 14", LastMessage(form, 2));
                 TypeIn(form, "textBox_writeimei", "86800003123457");
