@@ -9,3 +9,5 @@ if [ ! -f "$stubs_run/libptyioctl.so" ] || [ "$stubs_dir/ptyioctl.c" -nt "$stubs
 fi
 export LD_PRELOAD="$stubs_run/libptyioctl.so${LD_PRELOAD:+:$LD_PRELOAD}"
 export MONO_IOMAP=all
+# the Windows font 宋体 (SimSun) that the forms name: stubs/fonts.conf
+export FONTCONFIG_FILE="$stubs_dir/fonts.conf"
