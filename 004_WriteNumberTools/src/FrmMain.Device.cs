@@ -1,7 +1,6 @@
 using System;
 using System.Diagnostics;
 using System.IO;
-using System.IO.Ports;
 using System.Management;
 using System.Net.Sockets;
 using System.Threading;
@@ -161,12 +160,7 @@ namespace WriteNumberTools
         private void ShowComMode()
         {
             string pvid = "";
-            string portName = string.Empty;
-            if (SerialPort.GetPortNames().Length != 0 || Environment.OSVersion.Platform != PlatformID.Win32NT)
-            {
-                portName = Global.GetSystemPortName(Global.typeHolder.PvidList, ref pvid);
-            }
-            SetComStatus(portName);
+            SetComStatus(Global.GetSystemPortName(Global.typeHolder.PvidList, ref pvid));
         }
 
         /// <summary>
