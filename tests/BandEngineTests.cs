@@ -159,6 +159,18 @@ namespace Tests
         }
 
         [Fact]
+        public void Read_WithoutModule_ShowsFailAndKeepsWriteDisabled()
+        {
+            using (FrmMain frm = Open())
+            {
+                Click(frm, "btnRead");
+                Assert.StartsWith("Read band fail: ", Get<ListView>(frm, "lvwMsg").Items[0].SubItems[1].Text);
+                Assert.Equal(Color.Red.ToArgb(), ((Bitmap)Get<PictureBox>(frm, "pBox").Image).GetPixel(2, 2).ToArgb());
+                Assert.False(Get<Button>(frm, "btnWrite").Enabled);
+            }
+        }
+
+        [Fact]
         public void Edit_TickingBoxesAndRadiosChangesTheirField()
         {
             using (FrmMain frm = Open())

@@ -81,10 +81,11 @@ namespace BandEngine
         {
             Bitmap image = new Bitmap(pBox.Width, pBox.Height);
             using (Graphics g = Graphics.FromImage(image))
+            using (Font font = new Font(FontFamily.GenericSansSerif, 11F, FontStyle.Bold))
             {
                 g.Clear(flag ? Color.LimeGreen : Color.Red);
-                TextRenderer.DrawText(g, flag ? "PASS" : "FAIL", new Font(FontFamily.GenericSansSerif, 11F, FontStyle.Bold),
-                    new Rectangle(0, 0, image.Width, image.Height), Color.White, TextFormatFlags.HorizontalCenter | TextFormatFlags.VerticalCenter);
+                TextRenderer.DrawText(g, flag ? "PASS" : "FAIL", font, new Rectangle(0, 0, image.Width, image.Height),
+                    Color.White, TextFormatFlags.HorizontalCenter | TextFormatFlags.VerticalCenter);
             }
             pBox.Image = image;
         }
