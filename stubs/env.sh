@@ -9,3 +9,4 @@ if [ ! -f "$stubs_run/libptyioctl.so" ] || [ "$stubs_dir/ptyioctl.c" -nt "$stubs
 fi
 export LD_PRELOAD="$stubs_run/libptyioctl.so${LD_PRELOAD:+:$LD_PRELOAD}"
 export MONO_IOMAP=all
+export PATH="$stubs_dir/win:$PATH"   # notepad.exe, explorer.exe (stubs/win/)

@@ -18,6 +18,12 @@ namespace BandEngine
             InitGlobal();
             Application.EnableVisualStyles();
             Application.SetCompatibleTextRenderingDefault(false);
+            // 界面事件中未处理的异常: 显示后继续 (如 .NET 的默认异常对话框的"继续"; Mono 的默认做法是退出程序)
+            Application.ThreadException += (sender, e) =>
+            {
+                Global.logger.Error(e.Exception);
+                MessageBox.Show(e.Exception.GetType().Name + ": " + e.Exception.Message, "Band修改工具", MessageBoxButtons.OK, MessageBoxIcon.Error);
+            };
             Application.Run(new FrmMain());
         }
 
