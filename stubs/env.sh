@@ -11,3 +11,4 @@ export LD_PRELOAD="$stubs_run/libptyioctl.so${LD_PRELOAD:+:$LD_PRELOAD}"
 export MONO_IOMAP=all
 # the Windows font 宋体 (SimSun) that the forms name: stubs/fonts.conf
 export FONTCONFIG_FILE="$stubs_dir/fonts.conf"
+export PATH="$stubs_dir/win:$PATH"   # notepad.exe, explorer.exe (stubs/win/)
