@@ -44,9 +44,12 @@ namespace Notion.ProductionTools
         /// </summary>
         public static AuthEntity auth = null;
         /// <summary>
-        /// CPE 上添加的测试用户的密码
+        /// CPE 上添加的测试用户的密码 (设置 test_passwd; 用时读取, 设置文件夹由 Program.Main 定下之后)
         /// </summary>
-        public static string test_passwd = SystemConfig.GetConfigData("test_passwd", string.Empty);
+        public static string test_passwd
+        {
+            get { return SystemConfig.GetConfigData("test_passwd", string.Empty); }
+        }
 
         /// <summary>
         /// 读取 AT 解锁密钥 (设置文件 ATUnlock16front / ATUnlock16back)

@@ -1,11 +1,13 @@
 using System;
 using System.Collections.Generic;
 using System.Drawing;
+using System.IO;
 using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
 using FuncTestTools;
 using Notion.ProductionTools;
+using Notion.ProductionTools.Components;
 using Notion.ProductionTools.Service;
 using Xunit;
 
@@ -24,8 +26,13 @@ namespace Tests
         private static FrmMain OpenOnDevice(bool controlPass = true)
         {
             typeof(FrmMain).Assembly.GetType("FuncTestTools.Program").GetMethod("InitGlobal").Invoke(null, null);
+            // 设置文件: 测试目录中的 config\Standard\ (运行器的 BaseDirectory 是 xunit 的目录)
+            SystemConfig.ProgramName = Path.Combine(Path.GetDirectoryName(typeof(FrmMain).Assembly.Location), "config", "Standard");
+            InitialPlatform.InitPlatform();
             Global.ControlPass = false;
             FrmMain frm = new FrmMain("test");
+            // 连接线程在界面线程之外换指示灯图片, Mono 的 PictureBox 随之重排窗体: 测试中不排版, 免得两个线程同时排版
+            frm.SuspendLayout();
             frm.Show();
             Assert.True(WaitUntil(() => frm.BIsInserted), "module port not found");
             // 连接线程的最后一步: 模块版本不属授权客户, 管控校验不通过
@@ -85,22 +92,49 @@ namespace Tests
             Assert.True(new PlatService(Global.platformType).SetAT(key, value, ref msg), msg);
         }
 
+        /// <summary>
+        /// 单项读: 按钮, 模块的键, 显示的文本框, data 的键
+        /// </summary>
+        private static readonly string[][] Reads =
+        {
+            new[] { "BtnReadIMEI_Click", "IMEI", "txtIMEI", "IMEI" },
+            new[] { "BtnReadSN_Click", "SN", "txtSN", "SN" },
+            new[] { "BtnReadPCBASN_Click", "PCBASN", "txtPCBASN", "PCBASN" },
+            new[] { "BtnReadWIFIMAC_Click", "WIFIMAC", "txtWIFIMAC", "WIFIMAC" },
+            new[] { "BtnReadSSID_Click", "SSID", "txtSSID", "SSID" },
+            new[] { "BtnReadWIFIKEY_Click", "WIFIKEY", "txtWIFIKEY", "WIFIKEY" },
+            new[] { "BtnRead5GWIFIMAC_Click", "WIFIMAC5G", "txt5GWIFIMAC", "5GWIFIMAC" },
+            new[] { "BtnRead5GSSID_Click", "SSID5G", "txt5GSSID", "5GSSID" },
+            new[] { "BtnReadBAND_Click", "BAND", "txtBAND", "BAND" },
+            new[] { "BtnReadBANDLte_Click", "BANDLTE", "txtBANDLte", "BANDLte" },
+            new[] { "BtnReadICCID_Click", "ICCID", "txtICCID", "ICCID" },
+            new[] { "BtnReadBrLanIP_Click", "BRLANIP", "txtBrlanIP", "BRLANIP" },
+            new[] { "BtnVCardID_Click", "VCARDID", "txtVirtualID", "VICCID" },
+            new[] { "BtnReadChipID_Click", "CHIPID", "txtChipID", "CHIPID" },
+            new[] { "BtnNal_Click", "NAL", "txtNal", "NAL" },
+            new[] { "BtnDeviceModel_Click", "DEVICEMODEL", "txtDeviceModel", "DeviceModel" },
+            new[] { "BtnCustomer_Click", "CUSTOMERCODE", "txtCustomer", "CustomerCode" },
+            new[] { "BtnShortCode_Click", "SHORTCODE", "txtShortCode", "ShortCode" },
+        };
+
         [Fact]
         public void ReadButtons_ShowDeviceValues_AndRecordThem()
         {
             using (new DeviceStand(Pvid))
             using (FrmMain frm = OpenOnDevice())
             {
-                SetDevice("SN", "NTSN0001");
-                Click(frm, "BtnReadSN_Click");
-                Assert.Equal("NTSN0001", Get<TextBox>(frm, "txtSN").Text);
-                Assert.Equal("NTSN0001", Get<Dictionary<string, string>>(frm, "data")["SN"]);
+                foreach (string[] read in Reads)
+                {
+                    string value = Device(read[1]) + "9";
+                    SetDevice(read[1], value);
+                    Click(frm, read[0]);
+                    Assert.Equal(value, Get<TextBox>(frm, read[2]).Text);
+                    Assert.Equal(value, Get<Dictionary<string, string>>(frm, "data")[read[3]]);
+                }
                 Click(frm, "BtnReadCPVer_Click");
                 Assert.Equal(Device("CPVER").Split(',')[0], Get<TextBox>(frm, "txtCPVer").Text);
-                Click(frm, "BtnShortCode_Click");
-                Assert.Equal(Device("SHORTCODE"), Get<TextBox>(frm, "txtShortCode").Text);
-                Click(frm, "BtnReadIMEI_Click");
-                Assert.Equal(Device("IMEI"), Get<TextBox>(frm, "txtIMEI").Text);
+                Click(frm, "BtnReadAPVer_Click");
+                Assert.Equal(Device("APVER").Split(',')[1], Get<TextBox>(frm, "textBox_readapverTime").Text);
             }
         }
 
@@ -139,6 +173,9 @@ namespace Tests
                 SetDevice("ADC", "5000");
                 Click(frm, "BtnCheckADC_Click");
                 Assert.StartsWith("ADC check fail: 5000", LastMessage(frm).SubItems[1].Text);
+                SetDevice("RFCAL", "0,1,1,1,1");
+                Click(frm, "BtnRFCheck_Click");
+                Assert.Equal("RF check fail: GSM", LastMessage(frm).SubItems[1].Text);
                 SetDevice("ADC", "3800");
                 Click(frm, "BtnCheckADC_Click");
                 Assert.Equal("3800", Get<Dictionary<string, string>>(frm, "data")["ADC"]);
@@ -161,6 +198,16 @@ namespace Tests
                 Assert.Equal(Global.funcTestCfg.LockPnCode, Device("LOCKPN"));
                 Click(frm, "Button_unlock_Click");
                 Assert.Equal("0", Device("LOCKPN"));
+                Click(frm, "Button_openate_Click");
+                Click(frm, "Button_checkate_Click");
+                Assert.Equal("FAIL", Get<Dictionary<string, string>>(frm, "data")["CHECKATE"]);
+                Click(frm, "Button_closeate_Click");
+                Assert.Equal("0", Device("ATE"));
+                Click(frm, "BtnLinuxUSB_Click");
+                Assert.Equal("LINUX", Device("USBMODE"));
+                Click(frm, "Button_restart_Click");
+                Click(frm, "Button_reset_Click");
+                Assert.Equal("PASS", Get<Dictionary<string, string>>(frm, "data")["RESET"]);
             }
         }
 

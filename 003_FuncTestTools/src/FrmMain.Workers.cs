@@ -24,6 +24,7 @@ namespace FuncTestTools
             if (box != null)
                 box.Text = "";
             string value = "";
+            msg = "";
             bool re = read(ref value, ref msg);
             field = value;
             if (box != null)

@@ -60,7 +60,7 @@ namespace Notion.ProductionTools
     }
 
     /// <summary>
-    /// CPE 的 SSH 服务开关: 以网页用户登录后开/关 SSH (经模块指令 WEBLOGIN / SSH)
+    /// CPE 的 SSH 服务开关: 以网页用户登录后开/关 SSH (经模块指令 WEBLOGIN, PlatService.SetSSH/ReadSSH)
     /// </summary>
     public static class SSHFunHelper
     {
@@ -79,17 +79,15 @@ namespace Notion.ProductionTools
 
         public static bool OpenSSH(ref string status, ref string msg)
         {
-            bool ok = Service.SetAT("SSH", "1", ref msg);
+            bool ok = Service.SetSSH(true, ref msg);
             status = ok ? "OK" : "FAIL";
-            msg = ok ? "Open SSH success" : "Open SSH fail: " + msg;
             return ok;
         }
 
         public static bool CloseSSH(ref string status, ref string msg)
         {
-            bool ok = Service.SetAT("SSH", "0", ref msg);
+            bool ok = Service.SetSSH(false, ref msg);
             status = ok ? "OK" : "FAIL";
-            msg = ok ? "Close SSH success" : "Close SSH fail: " + msg;
             return ok;
         }
 
@@ -98,8 +96,9 @@ namespace Notion.ProductionTools
         /// </summary>
         public static bool CheckSSH(ref string status, ref string msg)
         {
-            bool ok = Service.QueryAT("SSH", ref status, ref msg);
-            msg = ok ? "SSH status:" + status : "Check SSH fail: " + msg;
+            bool open = false;
+            bool ok = Service.ReadSSH(ref open, ref msg);
+            status = open ? "1" : "0";
             return ok;
         }
     }
