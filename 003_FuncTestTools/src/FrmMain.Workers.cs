@@ -24,20 +24,23 @@ namespace FuncTestTools
             if (box != null)
                 box.Text = "";
             string value = "";
-            msg = "";
-            bool re = read(ref value, ref msg);
+            string text = "";
+            bool re = read(ref value, ref text);
             field = value;
             if (box != null)
                 box.Text = value;
             data[key] = value;
-            if (re && string.IsNullOrEmpty(msg))
-                msg = key + ":" + value;
+            if (re && string.IsNullOrEmpty(text))
+                text = key + ":" + value;
             if (re && !string.IsNullOrEmpty(rule) && !Global.CheckCompareItem(value, rule))
             {
-                msg = string.Format("{0} check error, read:{1} required:{2}", key, value, rule);
+                text = string.Format("{0} check error, read:{1} required:{2}", key, value, rule);
                 re = false;
             }
-            AddToList(msg, re ? MsgType.Pass : MsgType.Fail);
+            // 失败时 msg 为原因; 成功时只在 msg 为空 (单项按钮) 时填入, 不改一键测试已有的结果文字
+            if (!re || string.IsNullOrEmpty(msg))
+                msg = text;
+            AddToList(text, re ? MsgType.Pass : MsgType.Fail);
             return re;
         }
 
@@ -265,9 +268,11 @@ namespace FuncTestTools
         {
             m_iStrength = -1;
             txtSSIDNAME.Text = txtWIFIStrenth.Text = txtWIFIholdvalue.Text = "";
-            if (!service.ReadSSID(ref m_ssid, ref msg) || !service.ReadWIFIKEY(ref m_wifikey, ref msg))
+            string m = "";
+            if (!service.ReadSSID(ref m_ssid, ref m) || !service.ReadWIFIKEY(ref m_wifikey, ref m))
             {
-                AddToList(Global.language.msgLan.ReadSSIDFail + ": " + msg, MsgType.Fail);
+                msg = Global.language.msgLan.ReadSSIDFail + ": " + m;
+                AddToList(msg, MsgType.Fail);
                 return false;
             }
             txtSSIDNAME.Text = m_ssid;
@@ -291,7 +296,7 @@ namespace FuncTestTools
                 }
                 else
                 {
-                    re = service.ReadWifiStrength(false, m_ssid, m_wifikey, ref m_iStrength, ref msg);
+                    re = service.ReadWifiStrength(false, m_ssid, m_wifikey, ref m_iStrength, ref m);
                 }
                 if (!re)
                     System.Threading.Thread.Sleep(500);
@@ -300,21 +305,24 @@ namespace FuncTestTools
             txtWIFIStrenth.Text = m_iStrength.ToString();
             txtWIFIholdvalue.Text = hold.ToString();
             data["WIFIRSSI"] = m_iStrength.ToString();
+            string text;
             if (!re)
             {
-                msg = Global.language.msgLan.ReadWifiStrengthFail;
+                text = Global.language.msgLan.ReadWifiStrengthFail;
             }
             else if (m_iStrength < hold)
             {
-                msg = "Check WIFI RSSI Failed!  Strength:" + m_iStrength + " Hold:" + hold;
+                text = "Check WIFI RSSI Failed!  Strength:" + m_iStrength + " Hold:" + hold;
                 re = false;
             }
             else
             {
-                msg = "WIFI RSSI:" + m_iStrength + " Hold:" + hold;
+                text = "WIFI RSSI:" + m_iStrength + " Hold:" + hold;
             }
-            Global.logger.Log(LogLevel.Info, msg);
-            AddToList(msg, re ? MsgType.Pass : MsgType.Fail);
+            if (!re || string.IsNullOrEmpty(msg))
+                msg = text;
+            Global.logger.Log(LogLevel.Info, text);
+            AddToList(text, re ? MsgType.Pass : MsgType.Fail);
             return re;
         }
         #endregion
