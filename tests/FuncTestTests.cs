@@ -222,5 +222,15 @@ namespace Tests
                 Assert.StartsWith("Tool control verification failed", LastMessage(frm).SubItems[1].Text);
             }
         }
+
+        [Fact]
+        public void CompareRule_ExactPrefixOrRange_SeparatedBySemicolons()
+        {
+            Assert.True(Global.CheckCompareItem("NT_CP_V1.0.3", "NT_CP_V1.0.2;NT_CP_V1.0.3"));
+            Assert.True(Global.CheckCompareItem("89852000000000000011", "898520*"));
+            Assert.True(Global.CheckCompareItem("8985200000000000001F", "8985200000000000000:8985200000000000009"));
+            Assert.False(Global.CheckCompareItem("8985210000000000001F", "8985200000000000000:8985200000000000009；898520*"));
+            Assert.False(Global.CheckCompareItem("", "X"));
+        }
     }
 }
