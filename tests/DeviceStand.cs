@@ -42,7 +42,10 @@ namespace Tests
             Global.serialsConfig.portName = port;
             string response = "", msg = "";
             if (!WaitUntil(() => File.Exists(port) && new PlatService(Global.platformType).SendAT("AT", ref response, ref msg, 1000)))
+            {
+                Dispose();
                 throw new Exception("device stand-in did not answer: " + msg);
+            }
         }
 
         /// <summary>
@@ -72,7 +75,8 @@ namespace Tests
             if (!socat.HasExited)
             {
                 Process.Start("kill", socat.Id.ToString()).WaitForExit();
-                socat.WaitForExit(5000);
+                // socat unlinks the port when it ends: wait for it, or it may take the next stand-in's link away
+                socat.WaitForExit(30000);
             }
             Environment.CurrentDirectory = oldDir;
             Global.serialsConfig.portName = string.Empty;
