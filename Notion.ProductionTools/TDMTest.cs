@@ -9,7 +9,7 @@ namespace Notion.ProductionTools
     public delegate void TDMShowCurrent(int current);
 
     /// <summary>
-    /// 电流表 (串口, 9600 8N1): 发 "READ?" 应答一行电流值 (mA)
+    /// 电流表 (串口, 9600 8N1, SCPI): 发 "READ?" 应答一行电流值 (安培, 如 "+8.500000E-01")
     /// </summary>
     public class TDMTest
     {
@@ -50,7 +50,7 @@ namespace Notion.ProductionTools
                             double value;
                             if (double.TryParse(port.ReadLine().Trim(), NumberStyles.Float, CultureInfo.InvariantCulture, out value))
                             {
-                                sum += value;
+                                sum += value * 1000;
                                 count++;
                             }
                             Thread.Sleep(1000 / Math.Max(1, sampling));

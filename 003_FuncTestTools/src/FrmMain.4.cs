@@ -738,7 +738,7 @@ namespace FuncTestTools
             }
 
             txtGate.Text = Global.funcTestCfg.ChargeCurrentGate;
-            if ("YES".Equals(Global.oneKeyRead.ChargingCurrnet_Onekey))
+            if (Global.oneKeyRead.ChargingCurrnet_Onekey)
             {
                 lblTDMport.Visible = true;
                 lblTDMport.Text = Global.funcTestCfg.TDMPort;
@@ -747,6 +747,7 @@ namespace FuncTestTools
             {
                 lblTDMport.Visible = false;
             }
+            btnOpenSSH.Enabled = btnCheckSSH.Enabled = btnCloseSSH.Enabled = "YES".Equals(Global.appConfig.CPECloseSSH.Trim());
         }
 
         #region Language setting

@@ -462,6 +462,7 @@ namespace FuncTestTools
                     m_sp = new SerialPort(serialsConfig.portName, serialsConfig.baudRate, serialsConfig.parity, serialsConfig.dataBits);
                     m_sp.DataReceived += Sp_DataReceived;
                     if (!m_sp.IsOpen) m_sp.Open();
+                    RaiseDataReceived(m_sp);
 
                 }
                 lbl.Visible = true;

@@ -144,6 +144,10 @@ namespace FuncTestTools
 				';'
 			});
 			bool flag = this.service.LedOn(ref this.m_led, ref msg, ledContents);
+			if (flag)
+			{
+				flag = Camera.Capture(ref msg);
+			}
 			if (!flag)
 			{
 				AddToList(msg, AllEnum.MsgType.Error);
@@ -230,7 +234,7 @@ namespace FuncTestTools
 			{
 				num++;
 				string text = "";
-				if (!LedOnCamera(ref msg))
+				if (!LedOnCamera(ref text))
 				{
 					AddToList(Global.language.msgLan.LedOffFail, AllEnum.MsgType.Error);
 				}
@@ -287,7 +291,7 @@ namespace FuncTestTools
 			{
 				num++;
 				string text2 = "";
-				if (!LedOnCamera(ref msg))
+				if (!LedOnCamera(ref text2))
 				{
 					AddToList(Global.language.msgLan.LedOffFail, AllEnum.MsgType.Error);
 				}
@@ -684,7 +688,7 @@ namespace FuncTestTools
 
 		private bool SDIO3(ref string msg)
 		{
-			if (Global.platformType != PlatformType.GANNEW)
+			if (Global.platformType != PlatformType.GANNEW && Global.platformType != PlatformType.QSPI3)
 			{
 				return true;
 			}

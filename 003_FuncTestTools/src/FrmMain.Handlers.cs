@@ -237,28 +237,6 @@ namespace FuncTestTools
         {
             SelectToolType(2, CheckMenuItem);
         }
-
-        /// <summary>
-        /// 在线升级: 打开设置 UpgradeAddress 中的升级地址 (升级程序把旧版本留在 old\, 下次启动时 Upgrade.Deloldpath 删除)
-        /// </summary>
-        private void 在线升级ToolStripMenuItem_Click(object sender, EventArgs e)
-        {
-            string address = SystemConfig.GetConfigData("UpgradeAddress", string.Empty);
-            if (string.IsNullOrEmpty(address))
-            {
-                AddToList("UpgradeAddress is not configured.", MsgType.Fail);
-                return;
-            }
-            try
-            {
-                System.Diagnostics.Process.Start(address);
-                AddToList("Upgrade: " + address, MsgType.Pass);
-            }
-            catch (Exception ex)
-            {
-                AddToList(ex.Message, MsgType.Fail);
-            }
-        }
         #endregion
 
         #region 扫描框

@@ -1,6 +1,5 @@
 using System;
 using System.Windows.Forms;
-using NativeWifi;
 using NLog;
 using Notion.ProductionTools;
 using Notion.ProductionTools.AllEnum;
@@ -252,68 +251,6 @@ namespace FuncTestTools
         /// 切换到网口模式
         /// </summary>
         private bool SetNetworkport(ref string msg) { return service.SetNetworkport(ref msg); }
-        #endregion
-
-        #region 2.4G WIFI 强度
-        /// <summary>
-        /// 2.4G WIFI 强度: 读 SSID, 扫描信号 (WIFIStrenthNewRule 为 YES 时用本机网卡, 否则由模块测), 不小于门限 (Check_SSID_Hold)
-        /// </summary>
-        private bool ReadWIFIStrenth(ref string msg)
-        {
-            m_iStrength = -1;
-            txtSSIDNAME.Text = txtWIFIStrenth.Text = txtWIFIholdvalue.Text = "";
-            if (!service.ReadSSID(ref m_ssid, ref msg) || !service.ReadWIFIKEY(ref m_wifikey, ref msg))
-            {
-                AddToList(Global.language.msgLan.ReadSSIDFail + ": " + msg, MsgType.Fail);
-                return false;
-            }
-            txtSSIDNAME.Text = m_ssid;
-            bool re = false;
-            for (int times = 0; times < 10 && !re; times++)
-            {
-                if ("YES".Equals(Global.appConfig.WIFIStrenthNewRule))
-                {
-                    foreach (WlanClient.WlanInterface wlanIface in new WlanClient().Interfaces)
-                    {
-                        foreach (Wlan.WlanBssEntry network in wlanIface.GetNetworkBssList())
-                        {
-                            string ssid = System.Text.Encoding.ASCII.GetString(network.dot11Ssid.SSID, 0, (int)network.dot11Ssid.SSIDLength);
-                            if (ssid == m_ssid)
-                            {
-                                m_iStrength = network.rssi;
-                                re = true;
-                            }
-                        }
-                    }
-                }
-                else
-                {
-                    re = service.ReadWifiStrength(false, m_ssid, m_wifikey, ref m_iStrength, ref msg);
-                }
-                if (!re)
-                    System.Threading.Thread.Sleep(500);
-            }
-            int hold = Global.compareItem.GetCheckWIFI_Hold(false);
-            txtWIFIStrenth.Text = m_iStrength.ToString();
-            txtWIFIholdvalue.Text = hold.ToString();
-            data["WIFIRSSI"] = m_iStrength.ToString();
-            if (!re)
-            {
-                msg = Global.language.msgLan.ReadWifiStrengthFail;
-            }
-            else if (m_iStrength < hold)
-            {
-                msg = "Check WIFI RSSI Failed!  Strength:" + m_iStrength + " Hold:" + hold;
-                re = false;
-            }
-            else
-            {
-                msg = "WIFI RSSI:" + m_iStrength + " Hold:" + hold;
-            }
-            Global.logger.Log(LogLevel.Info, msg);
-            AddToList(msg, re ? MsgType.Pass : MsgType.Fail);
-            return re;
-        }
         #endregion
     }
 }

@@ -91,11 +91,6 @@ namespace Notion.ProductionTools.Service
         #endregion
 
         #region 号码与无线
-        /// <summary>
-        /// 经网口读 IMEI (联网检测); 模块在串口时与 ReadIMEI 相同
-        /// </summary>
-        public bool ReadIMEI1(ref string imei, ref string msg) { return ReadItem("IMEI", "IMEI", ref imei, ref msg); }
-
         public bool ReadSSID(ref string ssid, ref string msg) { return ReadItem("SSID", "SSID", ref ssid, ref msg); }
         public bool ReadWIFIKEY(ref string key, ref string msg) { return ReadItem("WIFIKEY", "WIFI KEY", ref key, ref msg); }
         public bool ReadWIFI(ref string state, ref string msg) { return ReadItem("WIFI", "WIFI", ref state, ref msg); }

@@ -6,7 +6,7 @@ namespace Notion.ProductionTools.upgrade
     /// <summary>
     /// 在线升级
     /// </summary>
-    public static class Upgrade
+    public static partial class Upgrade
     {
         /// <summary>
         /// 升级时旧文件移入的文件夹 (exe 旁 old\)

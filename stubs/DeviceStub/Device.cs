@@ -153,6 +153,8 @@ namespace DeviceStub
         /// </summary>
         public static int Main(string[] args)
         {
+            if (args.Length > 0 && args[0].StartsWith("--"))
+                return RunMode(args);   // 功能测试工位的其他设备 (Device.FuncTestDevices.cs)
             string portName = args.Length > 0 ? args[0] : "COM3";
             string exeDir = AppDomain.CurrentDomain.BaseDirectory;
             string stateFile = args.Length > 1 ? args[1] : Path.Combine(exeDir, "state", "device.json");

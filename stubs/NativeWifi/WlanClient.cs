@@ -1,71 +1,32 @@
-// Stand-in for the Managed Wifi API (NativeWifi, outside code over Windows wlanapi.dll).
-// Only the members 003_FuncTestTools calls. Where wlanapi.dll cannot be loaded (Mono on Linux) the client
-// has no wireless interfaces, so a scan finds no network.
+// Stand-in for the Managed Wifi API (NativeWifi, outside code over Windows wlanapi.dll): the PC's wireless card that
+// hears the module's access points. Only the members 003_FuncTestTools calls (WlanClient.Interfaces,
+// WlanInterface.GetNetworkBssList, Wlan.WlanBssEntry with dot11Ssid and rssi).
+// The air is the device stand-in's state file, named by the environment variable DEVICE_STATE_FILE (stubs/start sets
+// it): one wireless interface when it is set; a scan finds the module's 2.4 GHz network SSID while WIFI is 1, with
+// RSSI WIFIRSSI (dBm), and its 5 GHz network SSID5G while WIFI5G is 1, with RSSI WIFIRSSI5G.
 using System;
 using System.Collections.Generic;
-using System.Runtime.InteropServices;
+using System.IO;
+using System.Text;
+using Newtonsoft.Json;
 
 namespace NativeWifi
 {
     public static class Wlan
     {
-        [StructLayout(LayoutKind.Sequential, CharSet = CharSet.Ansi)]
         public struct Dot11Ssid
         {
             public uint SSIDLength;
-            [MarshalAs(UnmanagedType.ByValArray, SizeConst = 32)]
             public byte[] SSID;
         }
 
-        [StructLayout(LayoutKind.Sequential)]
         public struct WlanBssEntry
         {
             public Dot11Ssid dot11Ssid;
-            public uint phyId;
-            [MarshalAs(UnmanagedType.ByValArray, SizeConst = 6)]
-            public byte[] dot11Bssid;
-            public int dot11BssType;
-            public int dot11BssPhyType;
             public int rssi;
             public uint linkQuality;
-            public bool inRegDomain;
-            public ushort beaconPeriod;
-            public ulong timestamp;
-            public ulong hostTimestamp;
-            public ushort capabilityInformation;
             public uint chCenterFrequency;
-            public uint rateSet0;
-            public uint rateSet1;
-            public uint rateSet2;
-            public uint rateSet3;
-            public uint rateSetLength;
-            public uint ieOffset;
-            public uint ieSize;
         }
-
-        [StructLayout(LayoutKind.Sequential)]
-        internal struct WlanInterfaceInfo
-        {
-            public Guid interfaceGuid;
-            [MarshalAs(UnmanagedType.ByValTStr, SizeConst = 256)]
-            public string interfaceDescription;
-            public int isState;
-        }
-
-        [DllImport("wlanapi.dll")]
-        internal static extern int WlanOpenHandle(uint clientVersion, IntPtr reserved, out uint negotiatedVersion, out IntPtr clientHandle);
-
-        [DllImport("wlanapi.dll")]
-        internal static extern int WlanCloseHandle(IntPtr clientHandle, IntPtr reserved);
-
-        [DllImport("wlanapi.dll")]
-        internal static extern int WlanEnumInterfaces(IntPtr clientHandle, IntPtr reserved, out IntPtr interfaceList);
-
-        [DllImport("wlanapi.dll")]
-        internal static extern int WlanGetNetworkBssList(IntPtr clientHandle, ref Guid interfaceGuid, IntPtr dot11Ssid, int bssType, bool securityEnabled, IntPtr reserved, out IntPtr bssList);
-
-        [DllImport("wlanapi.dll")]
-        internal static extern void WlanFreeMemory(IntPtr memory);
     }
 
     /// <summary>
@@ -73,40 +34,12 @@ namespace NativeWifi
     /// </summary>
     public class WlanClient
     {
-        private readonly IntPtr clientHandle = IntPtr.Zero;
-
-        public WlanClient()
-        {
-            try
-            {
-                uint version;
-                Wlan.WlanOpenHandle(2, IntPtr.Zero, out version, out clientHandle);
-            }
-            catch (Exception)
-            {
-                clientHandle = IntPtr.Zero;
-            }
-        }
-
         public WlanInterface[] Interfaces
         {
             get
             {
-                List<WlanInterface> list = new List<WlanInterface>();
-                if (clientHandle == IntPtr.Zero)
-                    return list.ToArray();
-                IntPtr ptr;
-                if (Wlan.WlanEnumInterfaces(clientHandle, IntPtr.Zero, out ptr) != 0)
-                    return list.ToArray();
-                int count = Marshal.ReadInt32(ptr);
-                int size = Marshal.SizeOf(typeof(Wlan.WlanInterfaceInfo));
-                for (int i = 0; i < count; i++)
-                {
-                    Wlan.WlanInterfaceInfo info = (Wlan.WlanInterfaceInfo)Marshal.PtrToStructure(new IntPtr(ptr.ToInt64() + 8 + i * size), typeof(Wlan.WlanInterfaceInfo));
-                    list.Add(new WlanInterface(clientHandle, info.interfaceGuid));
-                }
-                Wlan.WlanFreeMemory(ptr);
-                return list.ToArray();
+                string air = Environment.GetEnvironmentVariable("DEVICE_STATE_FILE");
+                return string.IsNullOrEmpty(air) ? new WlanInterface[0] : new[] { new WlanInterface(air) };
             }
         }
 
@@ -115,13 +48,11 @@ namespace NativeWifi
         /// </summary>
         public class WlanInterface
         {
-            private readonly IntPtr clientHandle;
-            private Guid guid;
+            private readonly string air;
 
-            internal WlanInterface(IntPtr clientHandle, Guid guid)
+            internal WlanInterface(string air)
             {
-                this.clientHandle = clientHandle;
-                this.guid = guid;
+                this.air = air;
             }
 
             /// <summary>
@@ -129,16 +60,36 @@ namespace NativeWifi
             /// </summary>
             public Wlan.WlanBssEntry[] GetNetworkBssList()
             {
-                IntPtr ptr;
-                if (Wlan.WlanGetNetworkBssList(clientHandle, ref guid, IntPtr.Zero, 3, false, IntPtr.Zero, out ptr) != 0)
-                    return new Wlan.WlanBssEntry[0];
-                int count = Marshal.ReadInt32(ptr, 4);
-                int size = Marshal.SizeOf(typeof(Wlan.WlanBssEntry));
-                Wlan.WlanBssEntry[] entries = new Wlan.WlanBssEntry[count];
-                for (int i = 0; i < count; i++)
-                    entries[i] = (Wlan.WlanBssEntry)Marshal.PtrToStructure(new IntPtr(ptr.ToInt64() + 8 + i * size), typeof(Wlan.WlanBssEntry));
-                Wlan.WlanFreeMemory(ptr);
-                return entries;
+                List<Wlan.WlanBssEntry> list = new List<Wlan.WlanBssEntry>();
+                Dictionary<string, string> state;
+                try
+                {
+                    state = JsonConvert.DeserializeObject<Dictionary<string, string>>(File.ReadAllText(air));
+                }
+                catch (Exception)
+                {
+                    return list.ToArray();
+                }
+                Add(list, state, "WIFI", "SSID", "WIFIRSSI", 2437000);
+                Add(list, state, "WIFI5G", "SSID5G", "WIFIRSSI5G", 5180000);
+                return list.ToArray();
+            }
+
+            private static void Add(List<Wlan.WlanBssEntry> list, Dictionary<string, string> state, string on, string ssid, string rssi, uint frequency)
+            {
+                string v;
+                int dbm;
+                if (!state.TryGetValue(on, out v) || v != "1" || !state.TryGetValue(ssid, out v) || !int.TryParse(state.ContainsKey(rssi) ? state[rssi] : "", out dbm))
+                    return;
+                byte[] bytes = new byte[32];
+                int length = Encoding.UTF8.GetBytes(v, 0, Math.Min(v.Length, 32), bytes, 0);
+                list.Add(new Wlan.WlanBssEntry
+                {
+                    dot11Ssid = new Wlan.Dot11Ssid { SSIDLength = (uint)length, SSID = bytes },
+                    rssi = dbm,
+                    linkQuality = (uint)Math.Max(0, Math.Min(100, (dbm + 100) * 2)),
+                    chCenterFrequency = frequency
+                });
             }
         }
     }

@@ -1,0 +1,129 @@
+using System;
+using System.IO.Ports;
+using System.Reflection;
+using System.Text;
+using System.Threading;
+using System.Windows.Forms;
+using NativeWifi;
+using NLog;
+using Notion.ProductionTools;
+using Notion.ProductionTools.AllEnum;
+using Notion.ProductionTools.upgrade;
+
+namespace FuncTestTools
+{
+    /// <summary>
+    /// 工位上模块 AT 口以外的设备: 2.4G WIFI 强度 (本机网卡), 在线升级, 按键日志串口的数据事件
+    /// </summary>
+    public partial class FrmMain : Form
+    {
+        #region 2.4G WIFI 强度
+        /// <summary>
+        /// 2.4G WIFI 强度 (5G 的 Read5GWIFIStrenth 的 2.4G 版): 读 SSID, 扫描信号最多 10 次
+        /// (WIFIStrenthNewRule 为 YES 时用本机网卡 NativeWifi, RSSI 折算为 0..100, 否则由模块测),
+        /// 读不到时经 netsh 重启一次本机网卡 WLAN4; 不小于门限 Check_SSID_Hold 为通过
+        /// </summary>
+        private bool ReadWIFIStrenth(ref string msg)
+        {
+            m_ssid = "";
+            m_iStrength = 0;
+            txtSSIDNAME.Text = txtWIFIStrenth.Text = txtWIFIholdvalue.Text = "";
+            if (!service.ReadSSID(ref m_ssid, ref msg) || !service.ReadWIFIKEY(ref m_wifikey, ref msg))
+            {
+                AddToList(msg, MsgType.Fail);
+                AddToList(Global.language.msgLan.ReadWifiStrengthFail, MsgType.Fail);
+                return false;
+            }
+            txtSSIDNAME.Text = m_ssid;
+            int strength = 0;
+            bool wlanRestarted = false;
+            for (int times = 0; times < 10 && strength == 0; times++)
+            {
+                if ("YES".Equals(Global.appConfig.WIFIStrenthNewRule))
+                {
+                    foreach (WlanClient.WlanInterface wlanIface in new WlanClient().Interfaces)
+                    {
+                        foreach (Wlan.WlanBssEntry network in wlanIface.GetNetworkBssList())
+                        {
+                            string ssid = Encoding.UTF8.GetString(network.dot11Ssid.SSID, 0, (int)network.dot11Ssid.SSIDLength);
+                            if (ssid == m_ssid)
+                            {
+                                Global.logger.Log(LogLevel.Info, "SSID：" + m_ssid + ";RSSI：" + network.rssi);
+                                strength = network.rssi > -50 ? 100 : network.rssi < -100 ? 0 : (network.rssi + 100) * 2;
+                            }
+                        }
+                    }
+                }
+                else
+                {
+                    service.ReadWifiStrength(false, m_ssid, m_wifikey, ref strength, ref msg);
+                }
+                Thread.Sleep(500);
+                if (strength == 0 && !wlanRestarted)
+                {
+                    Global.logger.Log(LogLevel.Info, Execute("netsh interface set interface WLAN4 disabled", 1));
+                    Thread.Sleep(500);
+                    Global.logger.Log(LogLevel.Info, Execute("netsh interface set interface WLAN4 enabled", 1));
+                    Thread.Sleep(500);
+                    wlanRestarted = true;
+                }
+            }
+            int hold = Global.compareItem.GetCheckWIFI_Hold(false);
+            m_iStrength = strength;
+            txtWIFIStrenth.Text = strength.ToString();
+            txtWIFIholdvalue.Text = hold.ToString();
+            data["WIFIRSSI"] = strength.ToString();
+            bool re = strength != 0 && strength >= hold;
+            msg = strength == 0 ? Global.language.msgLan.ReadWifiStrengthFail
+                : (re ? "Check WIFI RSSI Successful!  Strength:" : "Check WIFI RSSI Failed!  Strength:") + strength + " Hold:" + hold;
+            AddToList(msg, re ? MsgType.Pass : MsgType.Fail);
+            return re;
+        }
+        #endregion
+
+        #region 在线升级
+        /// <summary>
+        /// 在线升级: 从设置 UpgradeAddress (网址或共享文件夹) 取比本工具新的版本
+        /// </summary>
+        private void 在线升级ToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            string msg = "";
+            bool re = Upgrade.Update(SystemConfig.GetConfigData("UpgradeAddress", string.Empty), toolVersion, ref msg);
+            AddToList(msg, re ? MsgType.Pass : MsgType.Fail);
+        }
+        #endregion
+
+        #region 串口数据事件
+        /// <summary>
+        /// Mono 的 SerialPort 不发 DataReceived 事件 (Windows 由驱动发): 在 Mono 上端口打开期间, 有数据时代为发出
+        /// </summary>
+        private static void RaiseDataReceived(SerialPort port)
+        {
+            if (Type.GetType("Mono.Runtime") == null)
+                return;
+            MethodInfo raise = typeof(SerialPort).GetMethod("OnDataReceived", BindingFlags.NonPublic | BindingFlags.Instance, null,
+                new[] { typeof(SerialDataReceivedEventArgs) }, null);
+            ConstructorInfo args = typeof(SerialDataReceivedEventArgs).GetConstructor(BindingFlags.NonPublic | BindingFlags.Instance, null,
+                new[] { typeof(SerialData) }, null);
+            Thread pump = new Thread(() =>
+            {
+                try
+                {
+                    while (port.IsOpen)
+                    {
+                        if (port.BytesToRead > 0)
+                            raise.Invoke(port, new[] { args.Invoke(new object[] { SerialData.Chars }) });
+                        Thread.Sleep(50);
+                    }
+                }
+                catch (Exception)
+                {
+                    // 端口已关
+                }
+            });
+            pump.IsBackground = true;
+            pump.Start();
+        }
+        #endregion
+    }
+}
