@@ -611,6 +611,7 @@ namespace FuncTestTools
                     {
                             Global.appConfig.CountFail++;
                     }
+                    SaveCount();
                 }
                 if (changeImage)
                 {

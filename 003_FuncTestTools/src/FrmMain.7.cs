@@ -54,6 +54,7 @@ namespace FuncTestTools
         {
             m_esim = "";
             AddToList("start test esim switch and read iccid.", MsgType.MSG_PROMPT);
+            if (!service.CheckESIM(ref m_esim, SimCardType.ESIM, ref msg)) { AddToList(msg, MsgType.MSG_FAIL); return false; }
             m_esim = m_esim.Replace(" ", "");
             data["ESIM"] = m_esim;
             if (Global.appConfig.checkESIM == "YES")
@@ -74,6 +75,7 @@ namespace FuncTestTools
         {
             m_esim2 = "";
             AddToList("start test esim2 switch and read iccid.", MsgType.MSG_PROMPT);
+            if (!service.CheckESIM(ref m_esim2, SimCardType.ESIM2, ref msg)) { AddToList(msg, MsgType.MSG_FAIL); return false; }
             m_esim2 = m_esim2.Replace(" ", "");
             data["ESIM2"] = m_esim2;
 
@@ -103,6 +105,7 @@ namespace FuncTestTools
         {
             m_esim3 = "";
             AddToList("start test esim3 switch and read iccid.", MsgType.MSG_PROMPT);
+            if (!service.CheckESIM(ref m_esim3, SimCardType.ESIM3, ref msg)) { AddToList(msg, MsgType.MSG_FAIL); return false; }
             m_esim3 = m_esim3.Replace(" ", "");
             data["ESIM3"] = m_esim3;
 
@@ -132,6 +135,7 @@ namespace FuncTestTools
         {
             m_iccid = "";
             AddToList("start test sim switch and read iccid.", MsgType.MSG_PROMPT);
+            if (!service.CheckESIM(ref m_iccid, SimCardType.WORK_SMI5, ref msg)) { AddToList(msg, MsgType.MSG_FAIL); return false; }
             data["ICCID"] = m_iccid;
             if ((!string.IsNullOrEmpty(Global.compareItem.CheckICCID)) && (!Global.CheckCompareItem(m_iccid, Global.compareItem.CheckICCID)))
             {
@@ -147,7 +151,7 @@ namespace FuncTestTools
             if (Global.appConfig.checkESIM == "YES")
             {
                 Dictionary<string, string> dataCheck = new Dictionary<string, string>();
-                MDBHelper.ReadDB(m_virCardID, "", Global.workPath + Global.appConfig.DbNameForRead, Global.appConfig.TableNameForRead, ref dataCheck, ref msg, SelectCondition.INVALID, 3);
+                MDBHelper.ReadDB(m_iccid, "", Global.workPath + Global.appConfig.DbNameForRead, Global.appConfig.TableNameForRead, ref dataCheck, ref msg, SelectCondition.INVALID, 3);
                 if (dataCheck.Count < 1)
                 {
                     AddToList("ESIMICCID号不存在于数据库", MsgType.MSG_FAIL);

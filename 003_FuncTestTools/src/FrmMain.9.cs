@@ -601,6 +601,7 @@ namespace FuncTestTools
 						data[text4] = "";
 					}
 				}
+				foreach (string key in new List<string>(data.Keys)) if (!arrayList.Contains(key)) data.Remove(key); // 表中没有的列 (BRLANIP, MODE ...) 不插入
 				if (data != null && data.ContainsKey("IMEI"))
 				{
 					string sql = string.Concat(new string[]

@@ -63,11 +63,12 @@ namespace FuncTestTools
             else
             {
                 AddToList("一键测试失败.");
-                if (!service.SetNonProductMode(ref msg))
+                string modeMsg = "";
+                if (!service.SetNonProductMode(ref modeMsg))
                 {
-                    AddToList(msg);
+                    AddToList(modeMsg);
                 }
-
+                RecordToDB(onekeyflag);
                 return false;
             }
             m_onekeyteststate = onekeyflag ? "PASS" : "FAIL";

@@ -128,7 +128,8 @@ namespace Notion.ProductionTools.Service
         /// </summary>
         public bool ReadCPVer(ref string ver, ref string time, ref string msg)
         {
-            return ReadVersion("CPVER", ref ver, ref time, ref msg);
+            return ReadVersion("CPVER", ref ver, ref time, ref msg)   // 与比对项比较 (比对项为空不比较; Compare 见 PlatService.FuncTest.cs)
+                && Compare("CPVER", ver, Global.compareItem.CheckCPVer, ref msg) && Compare("CPVERTIME", time, Global.compareItem.CheckCPVerTime, ref msg);
         }
 
         /// <summary>
@@ -136,7 +137,8 @@ namespace Notion.ProductionTools.Service
         /// </summary>
         public bool ReadVerInternal(ref string ver, ref string time, ref string msg)
         {
-            return ReadVersion("CPVERIN", ref ver, ref time, ref msg);
+            return ReadVersion("CPVERIN", ref ver, ref time, ref msg)
+                && Compare("CPVERIN", ver, Global.compareItem.CheckCPVerOwn, ref msg) && Compare("CPVERINTIME", time, Global.compareItem.CheckCPVerTimeOwn, ref msg);
         }
 
         /// <summary>
@@ -144,7 +146,9 @@ namespace Notion.ProductionTools.Service
         /// </summary>
         public bool ReadAPVer(ref string ver, ref string time, ref string verOwn, ref string timeOwn, ref string msg)
         {
-            return ReadVersion("APVER", ref ver, ref time, ref msg) && ReadVersion("APVERIN", ref verOwn, ref timeOwn, ref msg);
+            return ReadVersion("APVER", ref ver, ref time, ref msg) && ReadVersion("APVERIN", ref verOwn, ref timeOwn, ref msg)
+                && Compare("APVER", ver, Global.compareItem.CheckAPVer, ref msg) && Compare("APVERTIME", time, Global.compareItem.CheckAPVerTime, ref msg)
+                && Compare("APVERIN", verOwn, Global.compareItem.CheckAPVerOwn, ref msg) && Compare("APVERINTIME", timeOwn, Global.compareItem.CheckAPVerTimeOwn, ref msg);
         }
 
         private bool ReadVersion(string key, ref string ver, ref string time, ref string msg)

@@ -136,6 +136,9 @@ namespace DeviceStub
                 case "--uart":
                     device.Run(input, output);
                     break;
+                case "--scanner":
+                    device.Scanner(output, stateFile);   // Device.Scanner.cs
+                    break;
                 case "--ssh":
                     string command = Environment.GetEnvironmentVariable("SSH_ORIGINAL_COMMAND");
                     if (string.IsNullOrEmpty(command))

@@ -7,6 +7,15 @@
 //        -> {"ack":"4","status":"200","message":..}  (writeInfo kept under "written")
 // POST /interface/getNumber  {"method":"getNumber","params":{"value","condition":"IMEI|SN|PCBASN",...}}
 //        -> {"status":"200","message":..,"result":{ the number record }}  or status "404" when none matches
+// 003 (function test station):
+//   data: "functionCheck": {spotEnable, funSpotCheck, esim1Library/2/3 ["start:end"], funckOptions {oneKey, segment}},
+//         "functest": { "<pcbasn>": {result, workStation, funInfo} } (the reports)
+// POST /interface/FunctionCheck {"method":"FunctionCheck","ack":1,"params":{"pcbasn","workStation","proName",...}}
+//        -> {"ack":"2","status":"200","message":..,"result":{"execFlag":"1"|"0", spotEnable, esim*Library, funckOptions}}
+//           (execFlag "1" when the pcbasn is one of "numbers": the MES knows the unit)
+//                               {"method":"FunctionCheck","ack":3,"params":{"pcbasn","data":"1"|"0",...},"funInfo":{...}}
+//        -> {"ack":"4","status":"200" (pass kept) | "405" (fail kept),"message":..}  (kept under "functest")
+// GET  /interface/getProConfig?batch=B -> {"status":"200","data":{"funSpotCheck":..,"batch":B}}
 // MesStub.exe <port> <data file>
 using System;
 using System.IO;
@@ -39,7 +48,9 @@ namespace MesStub
                 JObject answer;
                 try
                 {
-                    answer = Answer(context.Request.Url.AbsolutePath, JObject.Parse(body), dataFile);
+                    JObject request = body.Length > 0 ? JObject.Parse(body)
+                        : new JObject { ["params"] = new JObject { ["batch"] = context.Request.QueryString["batch"] } };
+                    answer = Answer(context.Request.Url.AbsolutePath, request, dataFile);
                 }
                 catch (Exception ex)
                 {
@@ -84,6 +95,39 @@ namespace MesStub
                     ? new JObject { ["status"] = "404", ["message"] = "No query " + column + ":" + value + " records exist on the server" }
                     : new JObject { ["status"] = "200", ["message"] = "Query " + value + " success.", ["result"] = row };
             }
+            if (path == "/interface/FunctionCheck")
+            {
+                string pcbasn = (string)param["pcbasn"];
+                if ((int)request["ack"] == 1)
+                {
+                    bool known = !string.IsNullOrEmpty(pcbasn) && data["numbers"].Any(r => (string)r["PCBASN"] == pcbasn);
+                    JObject result = (JObject)data["functionCheck"].DeepClone();
+                    result["execFlag"] = known ? "1" : "0";
+                    return new JObject
+                    {
+                        ["ack"] = "2", ["status"] = "200",
+                        ["message"] = known ? "PCBASN " + pcbasn + " may be tested." : "PCBASN [" + pcbasn + "] is not in the MES.",
+                        ["result"] = result,
+                    };
+                }
+                bool pass = (string)param["data"] == "1";
+                data["functest"][pcbasn ?? ""] = new JObject
+                {
+                    ["result"] = pass ? "PASS" : "FAIL", ["workStation"] = param["workStation"], ["funInfo"] = request["funInfo"],
+                };
+                File.WriteAllText(dataFile, data.ToString(Formatting.Indented));
+                return new JObject
+                {
+                    ["ack"] = "4", ["status"] = pass ? "200" : "405",
+                    ["message"] = (pass ? "PASS" : "FAIL") + " record of " + pcbasn + " saved.",
+                };
+            }
+            if (path == "/interface/getProConfig")
+                return new JObject
+                {
+                    ["status"] = "200",
+                    ["data"] = new JObject { ["funSpotCheck"] = data["functionCheck"]["funSpotCheck"], ["batch"] = param["batch"] },
+                };
             return new JObject { ["status"] = "404", ["message"] = "Unknown interface " + path };
         }
     }
