@@ -12,6 +12,7 @@ using FuncTestTools;
 using Microsoft.Data.Sqlite;
 using Newtonsoft.Json.Linq;
 using Notion.ProductionTools;
+using Notion.ProductionTools.Components;
 using Notion.ProductionTools.Service;
 using Xunit;
 
@@ -35,13 +36,17 @@ namespace Tests
             typeof(FrmMain).Assembly.GetType("FuncTestTools.Program").GetMethod("InitGlobal").Invoke(null, null);
             // the program's settings as built beside the tests (the runner's own folder is the AppDomain base here)
             SystemConfig.ProgramName = Path.Combine(Path.GetDirectoryName(typeof(FuncTestOneKeyTests).Assembly.Location), "config", "Standard");
+            InitialPlatform.InitPlatform();
             Global.ControlPass = controlPassFirst;
             SqliteConnection.ClearAllPools();   // result files of an earlier test (same folder, deleted) are not reused
             FrmMain frm = new FrmMain("test");
+            frm.SuspendLayout();   // as FuncTestTests: the connect thread changes indicator images (Mono lays out then)
             frm.Show();
             loaded?.Invoke(frm);
             // the settings' one-key list also names the station's other devices (UART1/2, ammeter): not started here
+            // and the CPE web UI that opens SSH first (CPEOpenSSH): not started here
             Global.oneKeyRead.UART1 = Global.oneKeyRead.UART2 = Global.oneKeyRead.ChargingCurrnet_Onekey = false;
+            Global.appConfig.CPECloseSSH = "";
             Assert.True(WaitUntil(() => frm.BIsInserted), "module port not found");
             if (!controlPassFirst)
             {
