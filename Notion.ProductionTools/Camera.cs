@@ -6,7 +6,7 @@ namespace Notion.ProductionTools
 {
     /// <summary>
     /// 拍灯相机 (网络相机): 从设置 CameraAddress 的快照地址 (如 http://127.0.0.1:18082/snapshot) 取一张图,
-    /// 存为 exe 旁 Camera\led_时间.bmp
+    /// 存为工作文件夹 (Global.workPath, 即 exe 所在文件夹) 下的 Camera\led_时间.bmp
     /// </summary>
     public static class Camera
     {
@@ -23,7 +23,7 @@ namespace Notion.ProductionTools
             }
             try
             {
-                string dir = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Camera");
+                string dir = Path.Combine(string.IsNullOrEmpty(Global.workPath) ? AppDomain.CurrentDomain.BaseDirectory : Global.workPath, "Camera");
                 Directory.CreateDirectory(dir);
                 string path = Path.Combine(dir, "led_" + DateTime.Now.ToString("yyyyMMddHHmmssfff") + ".bmp");
                 using (WebClient client = new WebClient())

@@ -8,15 +8,16 @@ namespace Notion.ProductionTools.upgrade
     public static partial class Upgrade
     {
         /// <summary>
-        /// 在线升级: 升级地址 (网址, 或共享/本地文件夹, 相对路径以 exe 所在文件夹为准) 下的 upgrade.json
+        /// 在线升级: 升级地址 (网址, 或共享/本地文件夹, 相对路径以工具文件夹 Global.workPath 为准) 下的 upgrade.json
         /// {"version": "1.0.0.2", "files": ["FuncTestTools.exe", ...]} 的版本高于 currentVersion 时, 下载各文件,
-        /// 把 exe 旁的旧文件移入 old\ (下次启动时 Deloldpath 删除), 新文件放到原处; 重启后生效
+        /// 把工具文件夹中的旧文件移入 old\ (下次启动时 Deloldpath 删除), 新文件放到原处; 重启后生效
         /// </summary>
         public static bool Update(string address, string currentVersion, ref string msg)
         {
             try
             {
-                string baseDir = AppDomain.CurrentDomain.BaseDirectory;
+                string baseDir = string.IsNullOrEmpty(Global.workPath) ? AppDomain.CurrentDomain.BaseDirectory : Global.workPath;
+                string oldDir = Path.Combine(baseDir, "old");
                 Uri uri;
                 if (!Uri.TryCreate(address, UriKind.Absolute, out uri))
                     uri = new Uri(Path.GetFullPath(Path.Combine(baseDir, address)));
@@ -34,13 +35,13 @@ namespace Notion.ProductionTools.upgrade
                     Directory.CreateDirectory(newDir);
                     foreach (JToken file in manifest["files"])
                         client.DownloadFile(root + (string)file, Path.Combine(newDir, Path.GetFileName((string)file)));
-                    Directory.CreateDirectory(OldPath);
+                    Directory.CreateDirectory(oldDir);
                     foreach (JToken file in manifest["files"])
                     {
                         string name = Path.GetFileName((string)file);
                         string target = Path.Combine(baseDir, name);
                         if (File.Exists(target))
-                            File.Move(target, Path.Combine(OldPath, name + "." + DateTime.Now.ToString("yyyyMMddHHmmss")));
+                            File.Move(target, Path.Combine(oldDir, name + "." + DateTime.Now.ToString("yyyyMMddHHmmss")));
                         File.Move(Path.Combine(newDir, name), target);
                     }
                     Directory.Delete(newDir, true);
