@@ -67,9 +67,15 @@ namespace Tests
             }
         }
 
+        /// <summary>
+        /// 模块的 VID/PID 与口; 拔插测试用本工作树独有的 (其他工作树的替身也在 COM3, 会使 COM3 仍"在")
+        /// </summary>
+        private static string Pvid = "";
+        private static string Port = "COM3";
+
         private static void WithForm(Action<FrmMain> body, params string[] settings)
         {
-            using (DeviceStand device = new DeviceStand())
+            using (DeviceStand device = new DeviceStand(Pvid, Port))
             {
                 File.Copy(ConfigFile, Path.Combine(DeviceStand.Dir, "SystemConfig.xml"));
                 SystemConfig.ProgramName = DeviceStand.Dir;
@@ -86,13 +92,21 @@ namespace Tests
                     // 等连接线程 (ShowComMode) 做完: 它最后点亮串口灯并记一条消息; 窗体关了它再 Invoke 会使测试进程崩溃
                     PictureBox com = Get<PictureBox>(form, "pictureBox_com");
                     object green = typeof(FrmMain).Assembly.GetType("FuncTestTools.Resource").GetField("greenLed").GetValue(null);
-                    Assert.True(DeviceStand.WaitUntil(() => { Application.DoEvents(); return com.Image == green; }));
+                    Assert.True(DeviceStand.WaitUntil(() => { Application.DoEvents(); return com.Image == green; }), Messages(form));
                     Pump(1000);
                     Global.ControlPass = true;
                     body(form);
                     Pump(300);
                 }
             }
+        }
+
+        private static string Messages(FrmMain form)
+        {
+            StringBuilder sb = new StringBuilder();
+            foreach (ListViewItem item in Get<ListView>(form, "lvwMsg").Items)
+                sb.AppendLine(item.SubItems[1].Text);
+            return sb.ToString();
         }
 
         private static void Pump(int ms)
@@ -241,6 +255,7 @@ namespace Tests
             {
                 using (Extra ammeter = Extra.Pty("COM6", "ammeter"))
                 {
+                    Assert.Equal("COM6", Get<ToolStripStatusLabel>(form, "lblTDMport").Text);   // 一键测电流时显示电流表口
                     Assert.True(Job(form, "ElectricityTest"));
                     Assert.Equal("850", Text(form, "txtCurrent"));
                     Assert.Equal("PASS", Text(form, "txtChargeCurrnetResult"));
@@ -251,7 +266,7 @@ namespace Tests
                     Assert.False(Job(form, "ElectricityTest"));
                     Assert.Equal("0", Text(form, "txtCurrent"));
                 }
-            }, "TDMPort", "COM6", "ChargeCurrentGate", "500", "SamplingFrequency", "2", "TestTime", "1");
+            }, "ChargingCurrnet_Onekey", "YES", "TDMPort", "COM6", "ChargeCurrentGate", "500", "SamplingFrequency", "2", "TestTime", "1");
         }
 
         [Fact]
@@ -269,6 +284,16 @@ namespace Tests
                     Assert.False(Job(form, "CheckUART2"));
                 }
             }, "UART1", "COM7", "UART2", "COM8", "UART1_Onekey", "YES", "UART2_Onekey", "YES", "VoicePrompt", "YES");
+        }
+
+        [Fact]
+        public void Sdio3_WorksOnThePlatformItIsEnabledOn()
+        {
+            WithForm(form =>
+            {
+                Assert.True(Get<Button>(form, "btnSDIO3").Enabled);
+                Assert.True(Job(form, "SDIO3"));
+            }, "platformType", "QSPI3", "SDIO3", "YES");
         }
 
         [Fact]
@@ -336,6 +361,59 @@ namespace Tests
                 Pump(1500);
                 Assert.True(turned);
             }, "platformType", "GATEWAY_MTK", "sshGateway", "127.0.0.1", "ModuleGateway", "127.0.0.1");
+        }
+
+        /// <summary>
+        /// 拔/插模块的 USB: 删除/写回设备替身登记的 SERIALCOMM 值 (与 DeviceStub/UsbPort.cs 同名)
+        /// </summary>
+        private static void Usb(bool plugged)
+        {
+            uint hash = 2166136261;
+            foreach (char c in Path.Combine(DeviceStand.Dir, Port))
+                hash = (hash ^ c) * 16777619;
+            using (Microsoft.Win32.RegistryKey key = Microsoft.Win32.Registry.LocalMachine.CreateSubKey(@"HARDWARE\DEVICEMAP\SERIALCOMM"))
+            {
+                string name = @"\Device\USBSER_6&" + hash.ToString("X8") + "&0&1";
+                if (plugged)
+                    key.SetValue(name, Port);
+                else
+                    key.DeleteValue(name, false);
+                key.Flush();
+            }
+        }
+
+        [Fact]
+        public void UsbTest_PassesWhenTheCableIsPulled()
+        {
+            System.Collections.Generic.List<string> pvids = Global.typeHolder.PvidList;
+            Pvid = "VID_0000&PID_" + DeviceStand.WorktreeNumber().ToString("X4");
+            Port = "COM" + DeviceStand.WorktreeNumber();
+            Global.typeHolder.PvidList = new System.Collections.Generic.List<string> { Pvid };
+            try
+            {
+                UsbTest();
+            }
+            finally
+            {
+                Pvid = "";
+                Port = "COM3";
+                Global.typeHolder.PvidList = pvids;
+            }
+        }
+
+        private static void UsbTest()
+        {
+            WithForm(form =>
+            {
+                new Thread(() => { Thread.Sleep(2000); Usb(false); }).Start();
+                Assert.True(Job(form, "CheckUSB"), Messages(form));
+                Assert.False(form.BIsInserted);
+                Usb(true);
+                PictureBox com = Get<PictureBox>(form, "pictureBox_com");
+                object green = typeof(FrmMain).Assembly.GetType("FuncTestTools.Resource").GetField("greenLed").GetValue(null);
+                Assert.True(DeviceStand.WaitUntil(() => { Application.DoEvents(); return form.BIsInserted && com.Image == green; }), Messages(form));
+                Pump(1500);
+            }, "USB_Onekey", "YES", "KeytestTime", "5");
         }
 
         [Fact]

@@ -93,6 +93,38 @@ namespace FuncTestTools
         }
         #endregion
 
+        #region USB 插拔
+        /// <summary>
+        /// 启动后在 Mono 上跟随 USB 插拔: Mono 没有 WMI, USB 事件 (USBEventHandler) 不会来; 改为每半秒看模块口
+        /// 是否在注册表 SERIALCOMM 中 (Global.GetSystemPortName), 有变化时像插拔事件一样交给 SetComStatusByPVid
+        /// </summary>
+        protected override void OnLoad(EventArgs e)
+        {
+            base.OnLoad(e);
+            if (Type.GetType("Mono.Runtime") == null)
+                return;
+            Thread follow = new Thread(() =>
+            {
+                string pvid = "";
+                bool present = Global.GetSystemPortName(Global.typeHolder.PvidList, ref pvid).Length > 0;
+                string last = pvid;
+                while (!IsDisposed)
+                {
+                    Thread.Sleep(500);
+                    string now = "";
+                    bool cur = Global.GetSystemPortName(Global.typeHolder.PvidList, ref now).Length > 0;
+                    if (cur != present && !IsDisposed && IsHandleCreated && cur != BIsInserted)
+                        SetComStatusByPVid(cur ? now : last);
+                    present = cur;
+                    if (cur)
+                        last = now;
+                }
+            });
+            follow.IsBackground = true;
+            follow.Start();
+        }
+        #endregion
+
         #region 串口数据事件
         /// <summary>
         /// Mono 的 SerialPort 不发 DataReceived 事件 (Windows 由驱动发): 在 Mono 上端口打开期间, 有数据时代为发出
