@@ -43,9 +43,9 @@ namespace Tests
             frm.SuspendLayout();   // as FuncTestTests: the connect thread changes indicator images (Mono lays out then)
             frm.Show();
             loaded?.Invoke(frm);
-            // the settings' one-key list also names the station's other devices (UART1/2, ammeter): not started here
-            // and the CPE web UI that opens SSH first (CPEOpenSSH): not started here
-            Global.oneKeyRead.UART1 = Global.oneKeyRead.UART2 = Global.oneKeyRead.ChargingCurrnet_Onekey = false;
+            // the settings' one-key list also names the station's other devices (UART1/2, ammeter, LED camera) and the
+            // CPE web UI that opens SSH first (CPEOpenSSH): not started here
+            Global.oneKeyRead.UART1 = Global.oneKeyRead.UART2 = Global.oneKeyRead.ChargingCurrnet_Onekey = Global.oneKeyRead.LedTest_Onekey = false;
             Global.appConfig.CPECloseSSH = "";
             Assert.True(WaitUntil(() => frm.BIsInserted), "module port not found");
             if (!controlPassFirst)
