@@ -240,7 +240,7 @@ namespace FuncTestTools
 
         private void OpenLog_Click(object sender, EventArgs e)
         {
-            System.Diagnostics.Process.Start("explorer.exe", Global.workPath + @"Log\");
+            System.Diagnostics.Process.Start("explorer.exe", Global.workPath + "Log"); // 末尾的 \ 在 Mono 的参数解析中是未完的转义 (Process.Start 失败)
         }
 
         private void OpenWorkPath_Click(object sender, EventArgs e)
