@@ -119,8 +119,13 @@ namespace Tests
             using (FrmMain frm = Open())
             {
                 int pass = Global.appConfig.CountSuccess, fail = Global.appConfig.CountFail;
+                Global.appConfig.ATCmdUnLock = "YES";   // the device's AT lock is opened first (CheckATValid)
                 ScanAndEnter(frm, Pcbasn);
                 Assert.Contains("一键测试成功.", Messages(frm));
+                Assert.True(frm.at_unlock);
+                string unlocked = "", m = "";
+                Assert.True(new PlatService(Global.platformType).QueryAT("ATUNLOCK", ref unlocked, ref m));
+                Assert.Equal("1", unlocked);
                 Assert.Equal(pass + 1, Global.appConfig.CountSuccess);
                 Assert.Equal("PASS:" + (pass + 1), Get<ToolStripItem>(frm, "lblPASS").Text);
                 Dictionary<string, string> row = Rows("PASS.mdb").Single();
@@ -191,7 +196,7 @@ namespace Tests
         }
 
         [Fact]
-        public void CombinedStation_WritesScannedPcbasnBeforeTheTest()
+        public void CombinedStation_WritesScannedPcbasnBeforeTheTest_ResetsAfter()
         {
             using (new DeviceStand(Pvid))
             using (FrmMain frm = Open())
@@ -199,8 +204,12 @@ namespace Tests
                 Global.appConfig.CombinWorkstations = "YES";
                 ScanAndEnter(frm, "");
                 Assert.Contains("SMT 工位合并 需要先扫描PCBASN", Messages(frm));
+                Global.combinedworkstation.CW_Reset_After_FuncTest = true;   // factory reset after a pass, 1 s count-down
+                Global.combinedworkstation.cw_FuncTestResetWaitTime = "1";
                 ScanAndEnter(frm, "PCBA2026121100077");
                 Assert.Contains("一键测试成功.", Messages(frm));
+                Assert.Contains(Global.language.msgLan.Reseting, Messages(frm));
+                Assert.Equal(Global.language.msgLan.OnekeyTestSucc, Messages(frm).Last(t => t != Global.language.msgLan.WriteToAccess));
                 string value = "", msg = "";
                 Assert.True(new PlatService(Global.platformType).QueryAT("PCBASN", ref value, ref msg));
                 Assert.Equal("PCBA2026121100077", value);
