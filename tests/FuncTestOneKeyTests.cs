@@ -120,6 +120,7 @@ namespace Tests
             {
                 int pass = Global.appConfig.CountSuccess, fail = Global.appConfig.CountFail;
                 Global.appConfig.ATCmdUnLock = "YES";   // the device's AT lock is opened first (CheckATValid)
+                Global.oneKeyRead.PS09 = Global.oneKeyRead.R_ICCID_Onekey = Global.oneKeyRead.check_ESIM_Onekey = true;   // PS09: SIM and eSIM by the current card
                 ScanAndEnter(frm, Pcbasn);
                 Assert.Contains("一键测试成功.", Messages(frm));
                 Assert.True(frm.at_unlock);
@@ -132,6 +133,8 @@ namespace Tests
                 Assert.Equal("PASS", row["RESULT"]);
                 Assert.Equal("868000031234561", row["IMEI"]);
                 Assert.Equal("NTP2026120100001", row["SN"]);
+                Assert.Equal("89860012345678901234", row["ICCID"]);
+                Assert.Equal("89852000000000000011", row["ESIM"]);
 
                 Global.compareItem.CheckSN = "XX*";
                 ScanAndEnter(frm, Pcbasn);
