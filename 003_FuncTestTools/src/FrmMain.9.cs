@@ -144,6 +144,10 @@ namespace FuncTestTools
 				';'
 			});
 			bool flag = this.service.LedOn(ref this.m_led, ref msg, ledContents);
+			if (flag)
+			{
+				flag = Camera.Capture(ref msg);
+			}
 			if (!flag)
 			{
 				AddToList(msg, AllEnum.MsgType.Error);
@@ -230,7 +234,7 @@ namespace FuncTestTools
 			{
 				num++;
 				string text = "";
-				if (!LedOnCamera(ref msg))
+				if (!LedOnCamera(ref text))
 				{
 					AddToList(Global.language.msgLan.LedOffFail, AllEnum.MsgType.Error);
 				}
@@ -287,7 +291,7 @@ namespace FuncTestTools
 			{
 				num++;
 				string text2 = "";
-				if (!LedOnCamera(ref msg))
+				if (!LedOnCamera(ref text2))
 				{
 					AddToList(Global.language.msgLan.LedOffFail, AllEnum.MsgType.Error);
 				}
@@ -597,6 +601,7 @@ namespace FuncTestTools
 						data[text4] = "";
 					}
 				}
+				foreach (string key in new List<string>(data.Keys)) if (!arrayList.Contains(key)) data.Remove(key); // 表中没有的列 (BRLANIP, MODE ...) 不插入
 				if (data != null && data.ContainsKey("IMEI"))
 				{
 					string sql = string.Concat(new string[]
@@ -684,7 +689,7 @@ namespace FuncTestTools
 
 		private bool SDIO3(ref string msg)
 		{
-			if (Global.platformType != PlatformType.GANNEW)
+			if (Global.platformType != PlatformType.GANNEW && Global.platformType != PlatformType.QSPI3)
 			{
 				return true;
 			}
