@@ -112,7 +112,15 @@ namespace FuncTestTools
                 {
                     Thread.Sleep(500);
                     string now = "";
-                    bool cur = Global.GetSystemPortName(Global.typeHolder.PvidList, ref now).Length > 0;
+                    bool cur;
+                    try
+                    {
+                        cur = Global.GetSystemPortName(Global.typeHolder.PvidList, ref now).Length > 0;
+                    }
+                    catch (Exception)
+                    {
+                        continue;   // 另一进程正在改注册表 (键被删或正在写): 下次再看
+                    }
                     if (cur != present && !IsDisposed && IsHandleCreated && cur != BIsInserted)
                         SetComStatusByPVid(cur ? now : last);
                     present = cur;
