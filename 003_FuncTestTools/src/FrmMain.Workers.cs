@@ -23,19 +23,23 @@ namespace FuncTestTools
             if (box != null)
                 box.Text = "";
             string value = "";
-            bool re = read(ref value, ref msg);
+            string text = "";
+            bool re = read(ref value, ref text);
             field = value;
             if (box != null)
                 box.Text = value;
             data[key] = value;
-            if (re && string.IsNullOrEmpty(msg))
-                msg = key + ":" + value;
+            if (re && string.IsNullOrEmpty(text))
+                text = key + ":" + value;
             if (re && !string.IsNullOrEmpty(rule) && !Global.CheckCompareItem(value, rule))
             {
-                msg = string.Format("{0} check error, read:{1} required:{2}", key, value, rule);
+                text = string.Format("{0} check error, read:{1} required:{2}", key, value, rule);
                 re = false;
             }
-            AddToList(msg, re ? MsgType.Pass : MsgType.Fail);
+            // 失败时 msg 为原因; 成功时只在 msg 为空 (单项按钮) 时填入, 不改一键测试已有的结果文字
+            if (!re || string.IsNullOrEmpty(msg))
+                msg = text;
+            AddToList(text, re ? MsgType.Pass : MsgType.Fail);
             return re;
         }
 
