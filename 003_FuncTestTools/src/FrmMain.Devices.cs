@@ -28,10 +28,11 @@ namespace FuncTestTools
             m_ssid = "";
             m_iStrength = 0;
             txtSSIDNAME.Text = txtWIFIStrenth.Text = txtWIFIholdvalue.Text = "";
-            if (!service.ReadSSID(ref m_ssid, ref msg) || !service.ReadWIFIKEY(ref m_wifikey, ref msg))
+            string m = "";
+            if (!service.ReadSSID(ref m_ssid, ref m) || !service.ReadWIFIKEY(ref m_wifikey, ref m))
             {
+                msg = Global.language.msgLan.ReadSSIDFail + ": " + m;
                 AddToList(msg, MsgType.Fail);
-                AddToList(Global.language.msgLan.ReadWifiStrengthFail, MsgType.Fail);
                 return false;
             }
             txtSSIDNAME.Text = m_ssid;
@@ -56,7 +57,7 @@ namespace FuncTestTools
                 }
                 else
                 {
-                    service.ReadWifiStrength(false, m_ssid, m_wifikey, ref strength, ref msg);
+                    service.ReadWifiStrength(false, m_ssid, m_wifikey, ref strength, ref m);
                 }
                 Thread.Sleep(500);
                 if (strength == 0 && !wlanRestarted)
@@ -74,9 +75,12 @@ namespace FuncTestTools
             txtWIFIholdvalue.Text = hold.ToString();
             data["WIFIRSSI"] = strength.ToString();
             bool re = strength != 0 && strength >= hold;
-            msg = strength == 0 ? Global.language.msgLan.ReadWifiStrengthFail
+            string text = strength == 0 ? Global.language.msgLan.ReadWifiStrengthFail
                 : (re ? "Check WIFI RSSI Successful!  Strength:" : "Check WIFI RSSI Failed!  Strength:") + strength + " Hold:" + hold;
-            AddToList(msg, re ? MsgType.Pass : MsgType.Fail);
+            if (!re || string.IsNullOrEmpty(msg))
+                msg = text;   // 成功时保留一键测试已有的结果文字
+            Global.logger.Log(LogLevel.Info, text);
+            AddToList(text, re ? MsgType.Pass : MsgType.Fail);
             return re;
         }
         #endregion
@@ -112,7 +116,15 @@ namespace FuncTestTools
                 {
                     Thread.Sleep(500);
                     string now = "";
-                    bool cur = Global.GetSystemPortName(Global.typeHolder.PvidList, ref now).Length > 0;
+                    bool cur;
+                    try
+                    {
+                        cur = Global.GetSystemPortName(Global.typeHolder.PvidList, ref now).Length > 0;
+                    }
+                    catch (Exception)
+                    {
+                        continue;   // 另一进程正在改注册表 (键被删或正在写): 下次再看
+                    }
                     if (cur != present && !IsDisposed && IsHandleCreated && cur != BIsInserted)
                         SetComStatusByPVid(cur ? now : last);
                     present = cur;
