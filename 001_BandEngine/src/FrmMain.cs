@@ -170,7 +170,7 @@ namespace BandEngine
         /// </summary>
         private void OpenLog_Click(object sender, EventArgs e)
         {
-            Process.Start("explorer.exe", Global.workPath + @"Log\");
+            Process.Start("explorer.exe", Global.workPath + "Log"); // 末尾的 \ 在 Mono 的参数解析中是未完的转义 (Process.Start 失败)
         }
         /// <summary>
         /// 打开当前路径文件夹
