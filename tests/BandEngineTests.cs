@@ -9,6 +9,7 @@ using Notion.ProductionTools;
 using Notion.ProductionTools.Components;
 using Notion.ProductionTools.Service;
 using Xunit;
+using static Tests.FormProbe;
 
 namespace Tests
 {
@@ -34,26 +35,7 @@ namespace Tests
             return frm;
         }
 
-        private static T Get<T>(FrmMain frm, string name)
-        {
-            return (T)typeof(FrmMain).GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(frm);
-        }
 
-        private static void Call(FrmMain frm, string method, params object[] args)
-        {
-            typeof(FrmMain).GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(frm, args);
-        }
-
-        private static bool WaitUntil(Func<bool> done)
-        {
-            for (DateTime end = DateTime.Now.AddSeconds(15); DateTime.Now < end; Thread.Sleep(50))
-            {
-                Application.DoEvents();
-                if (done())
-                    return true;
-            }
-            return false;
-        }
 
         private static string DeviceBand()
         {

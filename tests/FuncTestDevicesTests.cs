@@ -12,6 +12,7 @@ using Notion.ProductionTools.Components;
 using Notion.ProductionTools.Service;
 using Notion.ProductionTools.upgrade;
 using Xunit;
+using static Tests.FormProbe;
 
 namespace Tests
 {
@@ -115,15 +116,6 @@ namespace Tests
                 Application.DoEvents();
         }
 
-        private static T Get<T>(FrmMain form, string name)
-        {
-            return (T)typeof(FrmMain).GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
-        }
-
-        private static object Call(FrmMain form, string name, params object[] args)
-        {
-            return typeof(FrmMain).GetMethod(name, BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.Public).Invoke(form, args);
-        }
 
         private static bool Job(FrmMain form, string name)
         {

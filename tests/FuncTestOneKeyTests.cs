@@ -15,6 +15,7 @@ using Notion.ProductionTools;
 using Notion.ProductionTools.Components;
 using Notion.ProductionTools.Service;
 using Xunit;
+using static Tests.FormProbe;
 
 namespace Tests
 {
@@ -56,21 +57,6 @@ namespace Tests
             return frm;
         }
 
-        private static bool WaitUntil(Func<bool> done)
-        {
-            for (DateTime end = DateTime.Now.AddSeconds(20); DateTime.Now < end; Thread.Sleep(50))
-            {
-                Application.DoEvents();
-                if (done())
-                    return true;
-            }
-            return false;
-        }
-
-        private static T Get<T>(FrmMain frm, string name)
-        {
-            return (T)typeof(FrmMain).GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(frm);
-        }
 
         private static List<string> Messages(FrmMain frm)
         {

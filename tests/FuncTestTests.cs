@@ -10,6 +10,7 @@ using Notion.ProductionTools;
 using Notion.ProductionTools.Components;
 using Notion.ProductionTools.Service;
 using Xunit;
+using static Tests.FormProbe;
 
 namespace Tests
 {
@@ -42,21 +43,6 @@ namespace Tests
             return frm;
         }
 
-        private static bool WaitUntil(Func<bool> done)
-        {
-            for (DateTime end = DateTime.Now.AddSeconds(15); DateTime.Now < end; Thread.Sleep(50))
-            {
-                Application.DoEvents();
-                if (done())
-                    return true;
-            }
-            return false;
-        }
-
-        private static T Get<T>(FrmMain frm, string name)
-        {
-            return (T)typeof(FrmMain).GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(frm);
-        }
 
         /// <summary>
         /// 点按钮: 调用设计器接上的处理方法

@@ -10,6 +10,7 @@ using Notion.ProductionTools.AllEnum;
 using Notion.ProductionTools.Service;
 using WriteNumberTools;
 using Xunit;
+using static Tests.FormProbe;
 
 namespace Tests
 {
@@ -49,15 +50,6 @@ namespace Tests
                 Application.DoEvents();
         }
 
-        private static T Get<T>(FrmMain form, string name)
-        {
-            return (T)typeof(FrmMain).GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
-        }
-
-        private static object Call(FrmMain form, string name, params object[] args)
-        {
-            return typeof(FrmMain).GetMethod(name, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, args);
-        }
 
         private static bool Job(FrmMain form, string name)
         {
