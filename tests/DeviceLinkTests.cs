@@ -11,14 +11,20 @@ namespace Tests
         [Fact]
         public void PlatService_QueryAndSetAT_OverSerialPort_UnknownKeyFails()
         {
-            using (new DeviceStand())
+            using (new DeviceStand("", "COM3", new Dictionary<string, string> { ["CPVER"] = "NT_CP_V2.0.0,2026-12-11 07:00:00" }))
             {
                 PlatService service = new PlatService(PlatformType.Qualcomm);
                 string value = "", msg = "";
                 Assert.True(service.QueryAT("IMEI", ref value, ref msg), msg);
                 Assert.Equal("868000031234561", value);
 
-                Assert.True(service.SetAT("CPVER", "NT_CP_V2.0.0,2026-12-11 07:00:00", ref msg), msg);
+                Assert.True(service.SetAT("SN", "NTP2026121100099", ref msg), msg);
+                Assert.True(service.QueryAT("SN", ref value, ref msg), msg);
+                Assert.Equal("NTP2026121100099", value);
+
+                // a firmware version is not writable: the seeded one stays
+                Assert.False(service.SetAT("CPVER", "NT_CP_V1.0.9,2026-12-11 08:00:00", ref msg));
+                Assert.Equal("AT+CPVER=NT_CP_V1.0.9,2026-12-11 08:00:00 : ERROR", msg);
                 Assert.True(service.QueryAT("CPVER", ref value, ref msg), msg);
                 Assert.Equal("NT_CP_V2.0.0,2026-12-11 07:00:00", value);
 

@@ -1,7 +1,9 @@
 using System;
+using System.Collections.Generic;
 using System.Diagnostics;
 using System.IO;
 using System.Threading;
+using Newtonsoft.Json;
 using Notion.ProductionTools;
 using Notion.ProductionTools.Service;
 
@@ -10,7 +12,8 @@ namespace Tests
     /// <summary>
     /// Starts the device stand-in the way stubs/start does: socat links a pseudo-terminal as COM3 (or port) in the fresh
     /// folder stubs/run/devstand (made the current directory, as the program's output folder is) and runs
-    /// DeviceStub.exe on it with a fresh state from the seeds. Global.serialsConfig.portName is set to it.
+    /// DeviceStub.exe on it with a fresh state from the seeds (the keys of state first: the read-only versions are given
+    /// so). Global.serialsConfig.portName is set to it.
     /// Dispose stops it (SIGTERM, the stand-in unplugs its port) and deletes the folder.
     /// The folder is the same on every run, so the stand-in's registry instance is one per worktree.
     /// The test process needs LD_PRELOAD=stubs/run/libptyioctl.so (tests/run sources stubs/env.sh).
@@ -22,11 +25,13 @@ namespace Tests
         private readonly string oldDir = Environment.CurrentDirectory;
         private readonly Process socat;
 
-        public DeviceStand(string pvid = "", string port = "COM3")
+        public DeviceStand(string pvid = "", string port = "COM3", Dictionary<string, string> state = null)
         {
             if (Directory.Exists(Dir))
                 Directory.Delete(Dir, true);
             Directory.CreateDirectory(Dir);
+            if (state != null)
+                File.WriteAllText(Path.Combine(Dir, "state.json"), JsonConvert.SerializeObject(state));
             string exe = Path.Combine(Root, "stubs", "DeviceStub", "bin", "Release", "net48", "DeviceStub.exe");
             ProcessStartInfo info = new ProcessStartInfo("socat",
                 "PTY,link=" + Dir + "/" + port + ",raw,echo=0 \"EXEC:mono " + exe + " " + port + " " + Dir + "/state.json" + (pvid.Length > 0 ? " " + pvid : "") + "\"")

@@ -163,17 +163,22 @@ namespace Tests
                     Assert.True(Global.oneKeyRead.R_ICCID_Onekey);
                     Assert.Equal("PASS", (string)JObject.Parse(File.ReadAllText(data))["functest"][Pcbasn]["result"]);
 
-                    SetDevice("CPVER", "NT_CP_V2.0.0,2026-12-01 08:00:00");
+                    SetDevice("PCBASN", "PCBA-UNKNOWN");
+                    ScanAndEnter(frm, "PCBA-UNKNOWN");
+                    Assert.Contains("PCBASN [PCBA-UNKNOWN] is not in the MES.", Messages(frm));
+                }
+                // a module of another CP version (versions are read-only: given in the state before the stand-in starts)
+                using (new DeviceStand(Pvid, "COM3", new Dictionary<string, string> { ["CPVER"] = "NT_CP_V2.0.0,2026-12-01 08:00:00" }))
+                using (FrmMain frm = Open())
+                {
+                    Global.jointConfig.JointTestMode = true;
+                    Global.jointConfig.InterfaceAddress = "http://127.0.0.1:" + port;
                     ScanAndEnter(frm, Pcbasn);
                     JObject report = (JObject)JObject.Parse(File.ReadAllText(data))["functest"][Pcbasn];
                     Assert.Equal("FAIL", (string)report["result"]);
                     Assert.Equal("NT_CP_V2.0.0", (string)report["funInfo"]["cpver"]);
                     Assert.Equal("CPVER check error, read:NT_CP_V2.0.0 required:NT_CP_V1.0.3", Get<TextBox>(frm, "txt_Onekey").Text);
                     Assert.DoesNotContain("FAIL record of " + Pcbasn + " saved.", Messages(frm));   // acknowledged, not an error
-
-                    SetDevice("PCBASN", "PCBA-UNKNOWN");
-                    ScanAndEnter(frm, "PCBA-UNKNOWN");
-                    Assert.Contains("PCBASN [PCBA-UNKNOWN] is not in the MES.", Messages(frm));
                 }
             }
             finally

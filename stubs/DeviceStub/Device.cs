@@ -3,6 +3,7 @@
 //   socat PTY,link=<dir>/COM3,raw,echo=0 EXEC:"mono DeviceStub.exe COM3 <state file>"
 // It reads AT commands ended by \r and answers from its key/value state (stubs/README.md):
 //   AT+KEY?  -> +KEY: <value>, OK     AT+KEY=<value> -> stored, OK     AT+KEY -> OK     unknown -> ERROR
+// The version keys (CPVER, APVER, CPVERIN, APVERIN) are read-only: a write answers ERROR.
 // Keys are those of the seed files device/*.json (copied from stubs/device/); the state file keeps what is written.
 // While it runs, its port is registered as a plugged USB module (UsbPort.cs).
 using System;
@@ -26,6 +27,10 @@ namespace DeviceStub
     public partial class Device
     {
         private static List<Handler> handlers;
+        /// <summary>
+        /// 固件版本: 模块不能用 AT 指令改写, 只能读 (换版本的测试在替身启动前写进状态文件)
+        /// </summary>
+        private static readonly string[] ReadOnlyKeys = { "CPVER", "APVER", "CPVERIN", "APVERIN" };
         private readonly string stateFile;
         /// <summary>
         /// 设备状态: 键 (大写) -> 值
@@ -95,7 +100,7 @@ namespace DeviceStub
             string body = cmd.Substring(3);
             int eq = body.IndexOf('=');
             string key = (eq >= 0 ? body.Substring(0, eq) : body.TrimEnd('?')).ToUpperInvariant();
-            if (!State.ContainsKey(key))
+            if (!State.ContainsKey(key) || (eq >= 0 && Array.IndexOf(ReadOnlyKeys, key) >= 0))
             {
                 reply.Add("ERROR");
             }
