@@ -192,6 +192,9 @@ namespace Tests
         [Fact]
         public void CombinedStation_WritesScannedPcbasnBeforeTheTest_ResetsAfter()
         {
+            // the programs' log settings (NLog.config beside the exe), in the program's folder: the runner's is this AppDomain's base
+            NLog.LogManager.Configuration = NLog.Config.XmlLoggingConfiguration.CreateFromXmlString(
+                File.ReadAllText(Path.Combine(Path.GetDirectoryName(typeof(FuncTestOneKeyTests).Assembly.Location), "NLog.config")).Replace("${basedir}", DeviceStand.Dir));
             using (new DeviceStand(Pvid))
             using (FrmMain frm = Open())
             {
@@ -207,6 +210,11 @@ namespace Tests
                 string value = "", msg = "";
                 Assert.True(new PlatService(Global.platformType).QueryAT("PCBASN", ref value, ref msg));
                 Assert.Equal("PCBA2026121100077", value);
+                NLog.LogManager.Flush();
+                string log = File.ReadAllText(Path.Combine(DeviceStand.Dir, "Log", DateTime.Now.ToString("yyyy-MM-dd") + ".log"));
+                NLog.LogManager.Configuration = null;
+                Assert.Contains("一键写号begin", log);
+                Assert.Contains("一键写号end", log);
             }
         }
 

@@ -72,6 +72,7 @@ namespace BandEngine
                 lvwMsg.Items.Add(msgItem);
                 lvwMsg.Items[lvwMsg.Items.Count - 1].EnsureVisible();
             }));
+            Global.logger.Log(type == MsgType.Error ? NLog.LogLevel.Error : NLog.LogLevel.Info, text);
         }
 
         /// <summary>
