@@ -35,13 +35,18 @@ namespace Notion.ProductionTools
                     : buttons == MessageBoxButtons.YesNo ? new[] { DialogResult.Yes, DialogResult.No }
                     : buttons == MessageBoxButtons.OKCancel ? new[] { DialogResult.OK, DialogResult.Cancel } : new[] { DialogResult.OK };
                 for (int i = 0; i < results.Length; i++)
-                    form.Controls.Add(new Button { Text = results[i].ToString(), DialogResult = results[i], Left = 12 + i * 95, Top = 60, Width = 85 });
+                {
+                    Button button = new Button { Text = results[i].ToString(), DialogResult = results[i], Left = 12 + i * 95, Top = 60, Width = 85 };
+                    button.Click += (s, e) => form.Close();
+                    form.Controls.Add(button);
+                }
                 Timer timer = new Timer { Interval = Math.Max(1, timeout) };
                 timer.Tick += (s, e) => { timer.Stop(); form.DialogResult = DialogResult.None; form.Close(); };
                 timer.Start();
-                DialogResult result = form.ShowDialog();
+                // 如 MessageBoxTimeoutW(IntPtr.Zero, ...): 无属主, 不是模态框, 不禁用本程序的窗体; 调用线程被中止时框随之关闭
+                Application.Run(form);
                 timer.Dispose();
-                return result;
+                return form.DialogResult;
             }
         }
     }

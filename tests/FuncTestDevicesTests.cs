@@ -1,6 +1,7 @@
 using System;
 using System.Diagnostics;
 using System.IO;
+using System.Linq;
 using System.Reflection;
 using System.Text;
 using System.Threading;
@@ -163,6 +164,37 @@ namespace Tests
                 Assert.False(Job(form, "LedOn"));
                 Assert.Equal("FAIL", Text(form, "txtLed"));
             }, "ledtesthelptips", "NO", "LedtestTime", "8");
+        }
+
+        /// <summary>
+        /// 窗体的窗口可用否: Mono 的模态循环禁用的是其他窗体的窗口, 不是其 Enabled 属性
+        /// </summary>
+        private static bool WindowEnabled(Form form)
+        {
+            return (bool)typeof(Form).Assembly.GetType("System.Windows.Forms.XplatUI").GetMethod("IsEnabled", BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, new object[] { form.Handle });
+        }
+
+        [Fact]
+        public void LedOn_TipsBoxTakesTheVerdict_ToolWindowStaysUsable()
+        {
+            WithForm(form =>
+            {
+                bool usable = false;
+                After(3000, () =>
+                {
+                    Form box = Application.OpenForms.Cast<Form>().Single(f => f.Text == "tips");
+                    usable = WindowEnabled(form);
+                    box.BeginInvoke(new Action(() => box.Controls.OfType<Button>().Single(b => b.DialogResult == DialogResult.Yes).PerformClick()));
+                });
+                Assert.True(Job(form, "LedOn"));
+                Assert.Equal("PASS", Text(form, "txtLed"));
+                Assert.True(usable, "the box disabled the tool's window");
+                Assert.True(WindowEnabled(form));
+                // no answer: FAIL at the end of the count-down, the box goes with its thread
+                Assert.False(Job(form, "LedOn"));
+                Assert.EndsWith(Global.language.msgLan.LedOnFail + Environment.NewLine, Messages(form));
+                Assert.True(WindowEnabled(form));
+            }, "ledtesthelptips", "YES", "LedtestTime", "5");
         }
 
         [Fact]
