@@ -189,6 +189,24 @@ namespace Tests
         }
 
         [Fact]
+        public void OnlineUpgrade_MenuTakesTheNewerVersionFromTheUpgradeFolder()
+        {
+            WithForm((form, device) =>
+            {
+                // UpgradeAddress = upgrade (the settings): a folder beside the exe
+                Directory.CreateDirectory(Path.Combine(DeviceStand.Dir, "upgrade"));
+                File.WriteAllText(Path.Combine(DeviceStand.Dir, "upgrade", "upgrade.json"), "{\"version\":\"9.0.0.0\",\"files\":[\"tool.txt\"]}");
+                File.WriteAllText(Path.Combine(DeviceStand.Dir, "upgrade", "tool.txt"), "new");
+                File.WriteAllText(Path.Combine(DeviceStand.Dir, "tool.txt"), "old");
+                Call(form, "在线升级ToolStripMenuItem_Click", null, EventArgs.Empty);
+                Pump(300);
+                Assert.Equal("Upgraded to 9.0.0.0, please restart the tool", LastMessage(form));
+                Assert.Equal("new", File.ReadAllText(Path.Combine(DeviceStand.Dir, "tool.txt")));
+                Assert.Equal("old", File.ReadAllText(Assert.Single(Directory.GetFiles(Path.Combine(DeviceStand.Dir, "old")))));
+            });
+        }
+
+        [Fact]
         public void OnekeyWrite_JointMode_HandshakeWithMes_NumbersFromServer()
         {
             string data = Path.Combine(Path.GetTempPath(), "mes-" + Guid.NewGuid().ToString("N") + ".json");

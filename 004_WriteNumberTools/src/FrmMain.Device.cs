@@ -3,11 +3,13 @@ using System.Diagnostics;
 using System.IO;
 using System.Management;
 using System.Net.Sockets;
+using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
 using NLog;
 using Notion.ProductionTools;
 using Notion.ProductionTools.Languages;
+using Notion.ProductionTools.upgrade;
 using Splash.IO.PORTS;
 
 namespace WriteNumberTools
@@ -304,24 +306,13 @@ namespace WriteNumberTools
         }
 
         /// <summary>
-        /// 在线升级: 升级服务器地址在设置 UpgradeAddress 中
+        /// 在线升级: 从设置 UpgradeAddress (网址或共享文件夹) 取比本工具新的版本 (同 003)
         /// </summary>
         private void 在线升级ToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            string address = SystemConfig.GetConfigData("UpgradeAddress", string.Empty, true);
-            if (string.IsNullOrEmpty(address))
-            {
-                AddToList("Online upgrade: no upgrade server (UpgradeAddress) is set.", AllEnum.MsgType.Warning);
-                return;
-            }
-            try
-            {
-                Process.Start(address);
-            }
-            catch (Exception ex)
-            {
-                AddToList(address + ": " + ex.Message, AllEnum.MsgType.Fail);
-            }
+            string msg = "";
+            bool re = Upgrade.Update(SystemConfig.GetConfigData("UpgradeAddress", string.Empty, true), Assembly.GetExecutingAssembly().GetName().Version.ToString(), ref msg);
+            AddToList(msg, re ? AllEnum.MsgType.Pass : AllEnum.MsgType.Fail);
         }
 
         private void StartProcess(string fileName, string arguments)
