@@ -90,6 +90,7 @@ namespace Tests
                 InitialPlatform.InitPlatform();
                 using (FrmMain form = new FrmMain("1.0.0.0"))
                 {
+                    form.SuspendLayout();   // as FuncTestTests: the connect thread changes indicator images (Mono lays out then)
                     form.Show();
                     // 等连接线程 (ShowComMode) 做完: 它最后点亮串口灯并记一条消息; 窗体关了它再 Invoke 会使测试进程崩溃
                     PictureBox com = Get<PictureBox>(form, "pictureBox_com");
