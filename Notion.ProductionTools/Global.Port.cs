@@ -45,6 +45,8 @@ namespace Notion.ProductionTools
                         continue;
                     using (RegistryKey deviceKey = usb.OpenSubKey(device))
                     {
+                        if (deviceKey == null)
+                            continue;
                         foreach (string instance in deviceKey.GetSubKeyNames())
                         {
                             using (RegistryKey parameters = deviceKey.OpenSubKey(instance + @"\Device Parameters"))
