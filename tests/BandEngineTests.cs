@@ -135,6 +135,12 @@ namespace Tests
                     Assert.True(Get<CheckBox>(frm, "chkBand40").Checked);
                     Get<CheckBox>(frm, "chkBand43").Checked = true;
                     Assert.Equal("1,3,40,43", Get<TextBox>(frm, "txtWriteBand").Text);
+                    // 再读: 设备已去掉 40 (43 只在界面上勾过), 两者都不再勾选
+                    SetDeviceBand("3,1");
+                    Click(frm, "btnRead");
+                    Assert.False(Get<CheckBox>(frm, "chkBand40").Checked);
+                    Assert.False(Get<CheckBox>(frm, "chkBand43").Checked);
+                    Assert.True(Get<CheckBox>(frm, "chkBand3").Checked);
                 }
             }
             Global.platformType = PlatformType.Qualcomm;

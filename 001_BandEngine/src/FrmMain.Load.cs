@@ -88,6 +88,7 @@ namespace BandEngine
                 TextRenderer.DrawText(g, flag ? "PASS" : "FAIL", font, new Rectangle(0, 0, image.Width, image.Height),
                     Color.White, TextFormatFlags.HorizontalCenter | TextFormatFlags.VerticalCenter);
             }
+            pBox.Image?.Dispose(); // 上一次的结果图
             pBox.Image = image;
         }
         #endregion
@@ -193,6 +194,7 @@ namespace BandEngine
             }
             Invoke(new EventHandler((s, i) =>
             {
+                pictureBox_com.Image?.Dispose(); // 上一次的指示灯图
                 pictureBox_com.Image = image;
             }));
         }

@@ -140,7 +140,7 @@ namespace BandEngine
         /// </summary>
         void AsyncConfig_Click(object sender, EventArgs e)
         {
-            FrmConfig frm = new FrmConfig();
+            using FrmConfig frm = new FrmConfig();
             frm.OKClick += new FrmConfig.OKEvent(Config_OKClick);
             frm.ShowDialog();
             frm.OKClick -= new FrmConfig.OKEvent(Config_OKClick);
@@ -191,7 +191,7 @@ namespace BandEngine
                 MessageBox.Show(Global.language.msgLan.SerialDisConnect);
                 return;
             }
-            FrmCmd frm = new FrmCmd();
+            using FrmCmd frm = new FrmCmd();
             frm.ShowDialog();
         }
         private void FrmMain_FormClosed(object sender, FormClosedEventArgs e)
@@ -210,7 +210,8 @@ namespace BandEngine
         }
         private void ReadBand_All()
         {
-            ReadBand();
+            if (!ReadBand())
+                return;
             string bandReas = txtReadBand.Text;
             if (!string.IsNullOrEmpty(bandReas))
             {
@@ -780,6 +781,8 @@ namespace BandEngine
         /// <param name="bandArr"></param>
         private void ShowAltairBand(string[] bandArr)
         {
+            foreach (CheckBox box in altairBoxes) // 先清除上次读到的 band
+                box.Checked = false;
             foreach (string band in bandArr)
             {
                 int tempBand = Convert.ToInt32(band);
