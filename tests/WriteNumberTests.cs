@@ -123,6 +123,16 @@ namespace Tests
                 Assert.Equal("NTP2026121100009", Device("SN"));
                 Assert.Equal("A0:B1:C2:00:00:09", Device("WIFIMAC"));
                 Assert.Equal("A0:B1:C2:00:00:0A", Device("WIFIMAC5G"));
+                // 非 AC 模式 (只有 2.4G): 库中没有 5G MAC 也照常写号
+                Notion.ProductionTools.Global.sshConfig.wifiMode = WIFIModeType.WIFI2G;
+                using (SqliteConnection conn = new SqliteConnection("Data Source=" + Path.Combine(DeviceStand.Dir, "numbers.db")))
+                {
+                    conn.Open();
+                    new SqliteCommand("ALTER TABLE numbers DROP COLUMN [5G_MAC]", conn).ExecuteNonQuery();
+                }
+                TypeIn(form, "textBox_writeimei", "86800003123457");
+                Enter(form, "textBox_writeimei");
+                Assert.Equal("One-key write PASS.", LastMessage(form));
             }, "SMT_Onekey", "", "ACCESS_Onekey", "YES", "CosurFocus", "IMEI");
         }
 

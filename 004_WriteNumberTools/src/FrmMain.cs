@@ -168,7 +168,7 @@ namespace WriteNumberTools
                             }
                         }
                     }
-                    else
+                    else if (AllEnum.WIFIModeType.AC == Global.sshConfig.wifiMode) // 非 AC 模式不写 5G MAC
                     {
                         AddToList("No query " + condition_value + " records exist in the file [5G_MAC]", AllEnum.MsgType.Fail);
                         return false;
@@ -522,7 +522,7 @@ namespace WriteNumberTools
                         }
 
                     }
-                    else
+                    else if (AllEnum.WIFIModeType.AC == Global.sshConfig.wifiMode) // 非 AC 模式不写 5G MAC
                     {
                         AddToList("No query IMEI:" + imeistr + " records exist in the file [5G_MAC]", AllEnum.MsgType.Fail);
                         return false;
@@ -656,7 +656,7 @@ namespace WriteNumberTools
             double total = Convert.ToDouble(Global.appConfig.CountFail + Global.appConfig.CountSuccess);
             lblPASS.Text = "PASS:" + Global.appConfig.CountSuccess.ToString();
             lblFAIL.Text = "FAIL:" + Global.appConfig.CountFail.ToString();
-            lblYield.Text = "Yield:" + (success / total).ToString("P");
+            lblYield.Text = "Yield:" + (success / Math.Max(total, 1)).ToString("P");
         }
 
         public string Passwd { get; set; }
