@@ -84,13 +84,20 @@ namespace Notion.ProductionTools
                 string msg = string.Empty;
                 bool ret = new PlatService(Global.platformType).SendAT(cmd, ref response, ref msg);
                 string text = (response.Length > 0 ? response + Environment.NewLine : string.Empty) + (ret ? "OK" : msg);
-                BeginInvoke(new EventHandler((s, a) =>
+                try
                 {
-                    AppendText(text);
-                    btnSend.Enabled = true;
-                    txtCmd.SelectAll();
-                    txtCmd.Focus();
-                }));
+                    BeginInvoke(new EventHandler((s, a) =>
+                    {
+                        AppendText(text);
+                        btnSend.Enabled = true;
+                        txtCmd.SelectAll();
+                        txtCmd.Focus();
+                    }));
+                }
+                catch (InvalidOperationException)
+                {
+                    // 应答到达前窗口已关闭 (已释放): 不再显示
+                }
             }));
             thread.IsBackground = true;
             thread.Start();

@@ -5,6 +5,7 @@ using System.Net.NetworkInformation;
 using System.Security.Cryptography;
 using System.Text;
 using System.Text.RegularExpressions;
+using System.Threading.Tasks;
 using Notion.ProductionTools.AllEnum;
 
 namespace Notion.ProductionTools
@@ -156,7 +157,8 @@ namespace Notion.ProductionTools
                 };
                 using (Process p = Process.Start(info))
                 {
-                    output = p.StandardOutput.ReadToEnd() + p.StandardError.ReadToEnd();
+                    Task<string> error = p.StandardError.ReadToEndAsync(); // 同时读 stderr, 以免其管道写满时子进程阻塞
+                    output = p.StandardOutput.ReadToEnd() + error.Result;
                     p.WaitForExit();
                     return p.ExitCode == 0;
                 }

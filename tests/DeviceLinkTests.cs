@@ -1,8 +1,12 @@
 using System.Collections.Generic;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
 using Notion.ProductionTools;
 using Notion.ProductionTools.Components;
 using Notion.ProductionTools.Service;
 using Xunit;
+using static Tests.FormProbe;
 
 namespace Tests
 {
@@ -31,6 +35,29 @@ namespace Tests
                 msg = "";
                 Assert.False(service.QueryAT("NOSUCHKEY", ref value, ref msg));
                 Assert.Equal("AT+NOSUCHKEY? : ERROR", msg);
+            }
+        }
+
+        [Fact]
+        public void FrmCmd_ShowsTheAnswer_ClosedBeforeTheAnswerItIsDropped()
+        {
+            using (new DeviceStand())
+            {
+                FrmCmd frm = new FrmCmd();
+                frm.Show();
+                Get<TextBox>(frm, "txtCmd").Text = "AT+SN?";
+                Get<Button>(frm, "btnSend").PerformClick();
+                Assert.True(WaitUntil(() => Get<TextBox>(frm, "txtResult").Text.Contains("+SN: NTP2026120100001")), Get<TextBox>(frm, "txtResult").Text);
+                // 窗口在应答到达前关闭 (应答等在串口锁后): 应答不再显示, 程序照常
+                lock (typeof(PlatService).GetField("portLock", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null))
+                {
+                    Get<TextBox>(frm, "txtCmd").Text = "AT+SN=NTP2026121200001";
+                    Get<Button>(frm, "btnSend").PerformClick();
+                    frm.Close();
+                }
+                string value = "", msg = "";
+                Assert.True(WaitUntil(() => new PlatService(PlatformType.Qualcomm).QueryAT("SN", ref value, ref msg) && value == "NTP2026121200001"), msg);
+                Thread.Sleep(500);
             }
         }
 

@@ -23,6 +23,7 @@ namespace Notion.ProductionTools
         /// <param name="index">列序号 (cond 为 INVALID 时)</param>
         public static bool ReadDB(string value, string value2, string dbFile, string table, ref Dictionary<string, string> data, ref string msg, SelectCondition cond, int index)
         {
+            dbFile = LocalPath(dbFile);
             if (!File.Exists(dbFile))
             {
                 msg = "The database file [" + dbFile + "] does not exist.";
