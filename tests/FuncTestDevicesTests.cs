@@ -164,6 +164,9 @@ namespace Tests
                 After(1500, () => Call(form, "FrmMain_KeyDown", form, new KeyEventArgs(Keys.D4)));   // 热键 4: 灯失败
                 Assert.False(Job(form, "LedOn"));
                 Assert.Equal("FAIL", Text(form, "txtLed"));
+                After(1500, () => Call(form, "FrmMain_KeyDown", form, new KeyEventArgs(Keys.D4)));   // 灯灭: 判失败
+                Assert.False(Job(form, "LedOff"));
+                Assert.Equal("FAIL", Text(form, "txtLed"));
             }, "ledtesthelptips", "NO", "LedtestTime", "8");
         }
 
@@ -333,6 +336,9 @@ namespace Tests
                 Device("WIFIRSSI5G", "-85");   // 30 < 60
                 Assert.False(Job(form, "Read5GWIFIStrenth"));
                 Assert.Equal("30", Text(form, "txt5GWifiStrength"));
+                Device("WIFI5G", "0");   // 5G 网络关闭: 扫描不到, 重试后读失败 (不是信号弱)
+                Assert.False(Job(form, "Read5GWIFIStrenth"));
+                Assert.EndsWith(Global.language.msgLan.ReadWifiStrengthFail + Environment.NewLine, Messages(form));
             }, "WIFIStrenthNewRule", "YES", "Check_SSID_Hold", "60", "Check_5GSSID_Hold", "60");
             Environment.SetEnvironmentVariable("DEVICE_STATE_FILE", null);
         }
@@ -348,6 +354,7 @@ namespace Tests
                     Assert.True(Get<Button>(form, "btnOpenSSH").Enabled);
                     Assert.True(Job(form, "OpenSSH"));
                     Assert.Equal("1", Device("SSH"));
+                    Assert.False(Job(form, "CheckSSH"));   // SSH 仍开着
                     Assert.True(Job(form, "CloseSSH"));
                     Assert.True(Job(form, "CheckSSH"));
                     Assert.Equal("0", Get<System.Collections.Generic.Dictionary<string, string>>(form, "data")["CHECKSSH"]);
@@ -380,11 +387,15 @@ namespace Tests
             {
                 PictureBox net = Get<PictureBox>(form, "picture_netstate");
                 object green = typeof(FrmMain).Assembly.GetType("FuncTestTools.Resource").GetField("greenLed").GetValue(null);
+                bool offThread = false;   // 定时器线程只经 Invoke 改指示灯
+                net.Invalidated += (s, e) => offThread |= net.InvokeRequired;
+                net.Image = null;   // 灯可能已亮: 由下一次定时器重新点亮
                 bool turned = DeviceStand.WaitUntil(() => { Application.DoEvents(); return net.Image == green; }, 10000);
                 Get<System.Timers.Timer>(form, "aTimer").Enabled = false;
                 Get<System.Timers.Timer>(form, "bTimer").Enabled = false;
                 Pump(1500);
                 Assert.True(turned);
+                Assert.False(offThread, "indicator changed off the UI thread");
             }, "platformType", "GATEWAY_MTK", "sshGateway", "127.0.0.1", "ModuleGateway", "127.0.0.1");
         }
 
@@ -430,15 +441,29 @@ namespace Tests
         {
             WithForm(form =>
             {
+                PictureBox com = Get<PictureBox>(form, "pictureBox_com");
+                bool offThread = false;   // 插拔的线程只经 Invoke 改串口指示灯
+                com.Invalidated += (s, e) => offThread |= com.InvokeRequired;
                 new Thread(() => { Thread.Sleep(2000); Usb(false); }).Start();
                 Assert.True(Job(form, "CheckUSB"), Messages(form));
                 Assert.False(form.BIsInserted);
                 Usb(true);
-                PictureBox com = Get<PictureBox>(form, "pictureBox_com");
                 object green = typeof(FrmMain).Assembly.GetType("FuncTestTools.Resource").GetField("greenLed").GetValue(null);
                 Assert.True(DeviceStand.WaitUntil(() => { Application.DoEvents(); return form.BIsInserted && com.Image == green; }), Messages(form));
                 Pump(1500);
+                Assert.False(offThread, "indicator changed off the UI thread");
             }, "USB_Onekey", "YES", "KeytestTime", "5");
+        }
+
+        [Fact]
+        public void RunCmd_ReadsOutputAndErrors_LongErrorOutputDoesNotBlock()
+        {
+            string output = "";
+            System.Threading.Tasks.Task<bool> run = System.Threading.Tasks.Task.Run(() => Global.Run_cmd("head -c 200000 /dev/zero | tr '\\0' e >&2; echo done", ref output));
+            Assert.True(run.Wait(20000), "cmd blocked on its error output");
+            Assert.True(run.Result);
+            Assert.StartsWith("done", output);
+            Assert.Equal(200000, output.Length - "done\n".Length);
         }
 
         [Fact]

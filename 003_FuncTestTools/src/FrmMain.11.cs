@@ -636,10 +636,11 @@ namespace FuncTestTools
 
             if (Global.combinedworkstation.CW_Reset_After_FuncTest)
             {
-                this.Reset_afterOneKey(ref msg);
+                if (!this.Reset_afterOneKey(ref msg))
+                    return false;
                 if (Global.combinedworkstation.CW_ClearUI_After_FuncTestReset)
                 {
-                    isNeedClear = false;
+                    isNeedClear = true;
                 }
             }
             return true;

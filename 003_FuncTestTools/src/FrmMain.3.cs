@@ -252,7 +252,7 @@ namespace FuncTestTools
         {
             if (!string.IsNullOrEmpty(Global.serialsConfig.portName) && Global.serialsConfig.portName.ToUpper().IndexOf("COM") != -1)
             {
-                FrmCmd frmCmd = new FrmCmd();
+                using FrmCmd frmCmd = new FrmCmd();
                 frmCmd.ShowDialog();
             }
             else
@@ -326,7 +326,7 @@ namespace FuncTestTools
                             Global.ControlPass = true;
                         }
 
-                        pictureBox_com.Image = Resource.greenLed;
+                        Invoke(new EventHandler((e, i) => pictureBox_com.Image = Resource.greenLed));
                         isDeviceRe = false;
                         if (Global.ControlPass)
                         {
@@ -351,7 +351,7 @@ namespace FuncTestTools
 
                     Global.USBInsert = BIsInserted;
                     Global.ControlPass = Global.ControlWrite = false;
-                    pictureBox_com.Image = Resource.redLed;
+                    Invoke(new EventHandler((e, i) => pictureBox_com.Image = Resource.redLed));
                     AddToList(Global.language.msgLan.SerialDisConnect, AllEnum.MsgType.Pass);
                     ClearUI();
                 }
@@ -465,7 +465,7 @@ namespace FuncTestTools
 
         private void ShowComMode()
         {
-            pictureBox_com.Image = Resource.redLed;
+            Invoke(new EventHandler((e, i) => pictureBox_com.Image = Resource.redLed));
 
             string[] portlist = SerialPort.GetPortNames();
             string PVID = "";
@@ -480,7 +480,7 @@ namespace FuncTestTools
                 }
                 else
                 {
-                    pictureBox_com.Image = Resource.redLed;
+                    Invoke(new EventHandler((e, i) => pictureBox_com.Image = Resource.redLed));
                 }
             }
         }

@@ -81,7 +81,7 @@ namespace FuncTestTools
                             {
                                 m_bconnected = true;
                                 m_ilosenetcount = 0;
-                                picture_netstate.Image = Resource.greenLed;
+                                Invoke(new EventHandler((s, a) => picture_netstate.Image = Resource.greenLed));
                                 swltch1 = false;
                                 if (Global.Controlled)
                                 {
@@ -113,7 +113,7 @@ namespace FuncTestTools
                         {
                             m_bconnected = true;
                             m_ilosenetcount = 0;
-                            picture_netstate.Image = Resource.greenLed;
+                            Invoke(new EventHandler((s, a) => picture_netstate.Image = Resource.greenLed));
                             swltch1 = false;
                             if (Global.Controlled)
                             {
@@ -140,7 +140,7 @@ namespace FuncTestTools
                         {
                             m_bconnected = true;
                             m_ilosenetcount = 0;
-                            picture_netstate.Image = Resource.greenLed;
+                            Invoke(new EventHandler((s, a) => picture_netstate.Image = Resource.greenLed));
                             swltch1 = false;
                         }
                     }
@@ -165,7 +165,7 @@ namespace FuncTestTools
                                     {
                                         if (Checknetwork())
                                         {
-                                            picture_netstate.Image = Resource.greenLed;
+                                            Invoke(new EventHandler((s, a) => picture_netstate.Image = Resource.greenLed));
                                             isDeviceRe = false;
                                             swltch1 = false;
                                             if (Global.Controlled)
@@ -188,7 +188,7 @@ namespace FuncTestTools
                                 {
                                     if (Checknetwork())
                                     {
-                                        picture_netstate.Image = Resource.greenLed;
+                                        Invoke(new EventHandler((s, a) => picture_netstate.Image = Resource.greenLed));
                                         isDeviceRe = false;
                                         swltch1 = false;
 
@@ -210,7 +210,7 @@ namespace FuncTestTools
                             }
                             else
                             {
-                                picture_netstate.Image = Resource.greenLed;
+                                Invoke(new EventHandler((s, a) => picture_netstate.Image = Resource.greenLed));
                             }
 
                         }
@@ -229,7 +229,7 @@ namespace FuncTestTools
 
             if (!m_bconnected && m_ilosenetcount > 0)
             {
-                picture_netstate.Image = Resource.redLed;
+                Invoke(new EventHandler((s, a) => picture_netstate.Image = Resource.redLed));
                 swltch1 = true;
                 Global.ControlPass = Global.ControlWrite = false;
             }
@@ -257,7 +257,7 @@ namespace FuncTestTools
                             {
                                 m_bconnected = true;
                                 m_ilosenetcount = 0;
-                                picture_netstate.Image = Resource.greenLed;
+                                Invoke(new EventHandler((s, a) => picture_netstate.Image = Resource.greenLed));
                                 swltch1 = false;
                                 if (Global.appConfig.chkScanGetPCBASN.Equals("YES") || Global.appConfig.chkScanGetESIM.Equals("YES"))
                                 {
@@ -273,7 +273,7 @@ namespace FuncTestTools
                         {
                             m_bconnected = true;
                             m_ilosenetcount = 0;
-                            picture_netstate.Image = Resource.greenLed;
+                            Invoke(new EventHandler((s, a) => picture_netstate.Image = Resource.greenLed));
                             swltch1 = false;
 
                             if (Global.appConfig.chkScanGetPCBASN.Equals("YES") || Global.appConfig.chkScanGetESIM.Equals("YES"))
@@ -285,7 +285,7 @@ namespace FuncTestTools
                         {
                             m_bconnected = true;
                             m_ilosenetcount = 0;
-                            picture_netstate.Image = Resource.greenLed;
+                            Invoke(new EventHandler((s, a) => picture_netstate.Image = Resource.greenLed));
                             swltch1 = false;
                         }
                     }
@@ -306,7 +306,7 @@ namespace FuncTestTools
 
             if (!m_bconnected && m_ilosenetcount > 0)
             {
-                picture_netstate.Image = Resource.redLed;
+                Invoke(new EventHandler((s, a) => picture_netstate.Image = Resource.redLed));
                 swltch1 = true;
             }
 
@@ -669,7 +669,7 @@ namespace FuncTestTools
             Global.appConfig.CountSuccess = SystemConfig.GetConfigData(Tags.CountSuccess, 0);
             lblPASS.Text = "PASS:" + Global.appConfig.CountSuccess.ToString();
             lblFAIL.Text = "FAIL:" + Global.appConfig.CountFail.ToString();
-            lblYield.Text = "Yield:" + (Convert.ToDouble(Global.appConfig.CountSuccess) / Convert.ToDouble(Global.appConfig.CountFail + Global.appConfig.CountSuccess)).ToString("P");
+            lblYield.Text = "Yield:" + (Convert.ToDouble(Global.appConfig.CountSuccess) / Convert.ToDouble(Math.Max(Global.appConfig.CountFail + Global.appConfig.CountSuccess, 1))).ToString("P");
         }
         private void SaveCount()
         {
@@ -677,7 +677,7 @@ namespace FuncTestTools
             SystemConfig.WriteConfigData(Tags.CountSuccess, Global.appConfig.CountSuccess.ToString(), true);
             lblPASS.Text = "PASS:" + Global.appConfig.CountSuccess.ToString();
             lblFAIL.Text = "FAIL:" + Global.appConfig.CountFail.ToString();
-            lblYield.Text = "Yield:" + (Convert.ToDouble(Global.appConfig.CountSuccess) / Convert.ToDouble(Global.appConfig.CountFail + Global.appConfig.CountSuccess)).ToString("P");
+            lblYield.Text = "Yield:" + (Convert.ToDouble(Global.appConfig.CountSuccess) / Convert.ToDouble(Math.Max(Global.appConfig.CountFail + Global.appConfig.CountSuccess, 1))).ToString("P");
         }
         #endregion
 

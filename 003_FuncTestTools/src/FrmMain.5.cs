@@ -524,7 +524,7 @@ namespace FuncTestTools
                 {
                     AddToList(msg, MsgType.Fail);
                 }
-                return res;
+                return res && "0".Equals(status.Trim()); // SSH 已关闭 (状态 0) 才通过
             }
             return true;
         }

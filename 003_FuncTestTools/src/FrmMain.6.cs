@@ -59,7 +59,7 @@ namespace FuncTestTools
                     {
                         if (!line.ContainsKey("VICCID") || !line["VICCID"].Equals(m_virCardID))
                         {
-                            AddToList(string.Format("Check from DB VICCID Fail: Read:{0},DB:{1}", m_virCardID, "VICCID"));
+                            AddToList(string.Format("Check from DB VICCID Fail: Read:{0},DB:{1}", m_virCardID, line.ContainsKey("VICCID") ? line["VICCID"] : ""));
                             return false;
                         }
                     }
@@ -97,7 +97,7 @@ namespace FuncTestTools
                     {
                         if (!line.ContainsKey("IMEI") || !m_imei.Equals(line["IMEI"]))
                         {
-                            msg = string.Format("Check from DB IMEI Fail: Read:{0},DB:{1}", m_imei, line["IMEI"]);
+                            msg = string.Format("Check from DB IMEI Fail: Read:{0},DB:{1}", m_imei, line.ContainsKey("IMEI") ? line["IMEI"] : "");
                             AddToList(msg);
                             return false;
                         }
@@ -115,7 +115,7 @@ namespace FuncTestTools
                         {
                             if (!line.ContainsKey("SN") || !m_sn.Equals(line["SN"]))
                             {
-                                msg = string.Format("Check from DB SN Fail: Read:{0},DB:{1}", m_sn, line["SN"]);
+                                msg = string.Format("Check from DB SN Fail: Read:{0},DB:{1}", m_sn, line.ContainsKey("SN") ? line["SN"] : "");
                                 AddToList(msg);
                                 return false;
                             }
@@ -205,7 +205,7 @@ namespace FuncTestTools
                     if (("SN".Equals(Global.funcTestCfg.Check_Scan_Type) || "IMEI".Equals(Global.funcTestCfg.Check_Scan_Type)) &&
                         (!line.ContainsKey("5G_MAC") || !Global.CheckCompareMAC(m_wifimac5g, line["5G_MAC"])))
                     {
-                        AddToList(string.Format("Check from DB 5G_MAC Fail: Read:{0},DB:{1}", m_wifimac5g, "5G_MAC"));
+                        AddToList(string.Format("Check from DB 5G_MAC Fail: Read:{0},DB:{1}", m_wifimac5g, line.ContainsKey("5G_MAC") ? line["5G_MAC"] : ""));
                         return false;
                     }
                 }
@@ -221,7 +221,7 @@ namespace FuncTestTools
                         "YES".Equals(Global.funcTestCfg.Check_SSID_FromDB) && 
                         (!line.ContainsKey("5G_SSID") || !line["5G_SSID"].Equals(m_ssid5g)))
                     {
-                        AddToList(string.Format("Check from DB 5G_SSID Fail: Read:{0},DB:{1}", m_ssid5g, "5G_SSID"));
+                        AddToList(string.Format("Check from DB 5G_SSID Fail: Read:{0},DB:{1}", m_ssid5g, line.ContainsKey("5G_SSID") ? line["5G_SSID"] : ""));
                         return false;
                     }
                 }
@@ -236,7 +236,7 @@ namespace FuncTestTools
                     if (("SN".Equals(Global.funcTestCfg.Check_Scan_Type) || "IMEI".Equals(Global.funcTestCfg.Check_Scan_Type)) &&
                         "YES".Equals(Global.funcTestCfg.Check_WIFIKEY_FromDB) && (!line.ContainsKey("5G_WIFI_KEY") || !line["5G_WIFI_KEY"].Equals(m_wifikey5g)))
                     {
-                        AddToList(string.Format("Check from DB 5G_WIFI_KEY Fail: Read:{0},DB:{1}", m_wifikey5g, "5G_WIFI_KEY"));
+                        AddToList(string.Format("Check from DB 5G_WIFI_KEY Fail: Read:{0},DB:{1}", m_wifikey5g, line.ContainsKey("5G_WIFI_KEY") ? line["5G_WIFI_KEY"] : ""));
                         return false;
                     }
                 }
@@ -352,7 +352,7 @@ namespace FuncTestTools
                             {
                                 if (!string.IsNullOrEmpty(m_iccid) && m_iccid.Equals(m_esim))
                                 {
-                                    AddToList(String.Format("SIM 与 ESIM iccid 一致：{0}", m_iccid));
+                                    AddToList(msg = String.Format("SIM 与 ESIM iccid 一致：{0}", m_iccid));
                                     return false;
                                 }
                             }
@@ -360,7 +360,7 @@ namespace FuncTestTools
                             {
                                 if (!string.IsNullOrEmpty(m_iccid) && m_iccid.Equals(m_esim2))
                                 {
-                                    AddToList(String.Format("SIM 与 ESIM2 iccid 一致：{0}", m_iccid));
+                                    AddToList(msg = String.Format("SIM 与 ESIM2 iccid 一致：{0}", m_iccid));
                                     return false;
                                 }
                             }
@@ -368,7 +368,7 @@ namespace FuncTestTools
                             {
                                 if (!string.IsNullOrEmpty(m_iccid) && m_iccid.Equals(m_esim3))
                                 {
-                                    AddToList(String.Format("SIM 与 ESIM3 iccid 一致：{0}", m_iccid));
+                                    AddToList(msg = String.Format("SIM 与 ESIM3 iccid 一致：{0}", m_iccid));
                                     return false;
                                 }
                             }
@@ -376,7 +376,7 @@ namespace FuncTestTools
                             {
                                 if (!string.IsNullOrEmpty(m_esim) && m_esim.Equals(m_esim2) && m_esim.Equals(m_esim3))
                                 {
-                                    AddToList(String.Format("ESIM1 、ESIM2 、ESIM3 iccid 一致：{0}", m_esim));
+                                    AddToList(msg = String.Format("ESIM1 、ESIM2 、ESIM3 iccid 一致：{0}", m_esim));
                                     return false;
                                 }
 
@@ -385,7 +385,7 @@ namespace FuncTestTools
                             {
                                 if (!string.IsNullOrEmpty(m_esim) && m_esim.Equals(m_esim2))
                                 {
-                                    AddToList(String.Format("ESIM1 与 ESIM2 iccid 一致：{0}", m_esim));
+                                    AddToList(msg = String.Format("ESIM1 与 ESIM2 iccid 一致：{0}", m_esim));
                                     return false;
                                 }
                             }
@@ -393,7 +393,7 @@ namespace FuncTestTools
                             {
                                 if (!string.IsNullOrEmpty(m_esim) && m_esim.Equals(m_esim3))
                                 {
-                                    AddToList(String.Format("ESIM1 与 ESIM3 iccid 一致：{0}", m_esim));
+                                    AddToList(msg = String.Format("ESIM1 与 ESIM3 iccid 一致：{0}", m_esim));
                                     return false;
                                 }
                             }
@@ -401,7 +401,7 @@ namespace FuncTestTools
                             {
                                 if (!string.IsNullOrEmpty(m_esim2) && m_esim2.Equals(m_esim3))
                                 {
-                                    AddToList(String.Format("ESIM2 与 ESIM3 iccid 一致：{0}", m_esim2));
+                                    AddToList(msg = String.Format("ESIM2 与 ESIM3 iccid 一致：{0}", m_esim2));
                                     return false;
                                 }
                             }
@@ -440,7 +440,7 @@ namespace FuncTestTools
                             {
                                 if (!string.IsNullOrEmpty(m_iccid) && m_iccid.Equals(m_esim))
                                 {
-                                    AddToList(String.Format("SIM 与 ESIM iccid 一致：{0}", m_iccid));
+                                    AddToList(msg = String.Format("SIM 与 ESIM iccid 一致：{0}", m_iccid));
                                     return false;
                                 }
                             }
@@ -448,7 +448,7 @@ namespace FuncTestTools
                             {
                                 if (!string.IsNullOrEmpty(m_iccid) && m_iccid.Equals(m_esim2))
                                 {
-                                    AddToList(String.Format("SIM 与 ESIM2 iccid 一致：{0}", m_iccid));
+                                    AddToList(msg = String.Format("SIM 与 ESIM2 iccid 一致：{0}", m_iccid));
                                     return false;
                                 }
                             }
@@ -456,7 +456,7 @@ namespace FuncTestTools
                             {
                                 if (!string.IsNullOrEmpty(m_iccid) && m_iccid.Equals(m_esim3))
                                 {
-                                    AddToList(String.Format("SIM 与 ESIM3 iccid 一致：{0}", m_iccid));
+                                    AddToList(msg = String.Format("SIM 与 ESIM3 iccid 一致：{0}", m_iccid));
                                     return false;
                                 }
                             }
@@ -464,7 +464,7 @@ namespace FuncTestTools
                             {
                                 if (!string.IsNullOrEmpty(m_esim) && m_esim.Equals(m_esim2) && m_esim.Equals(m_esim3))
                                 {
-                                    AddToList(String.Format("ESIM1 、ESIM2 、ESIM3 iccid 一致：{0}", m_esim));
+                                    AddToList(msg = String.Format("ESIM1 、ESIM2 、ESIM3 iccid 一致：{0}", m_esim));
                                     return false;
                                 }
 
@@ -473,7 +473,7 @@ namespace FuncTestTools
                             {
                                 if (!string.IsNullOrEmpty(m_esim) && m_esim.Equals(m_esim2))
                                 {
-                                    AddToList(String.Format("ESIM1 与 ESIM2 iccid 一致：{0}", m_esim));
+                                    AddToList(msg = String.Format("ESIM1 与 ESIM2 iccid 一致：{0}", m_esim));
                                     return false;
                                 }
                             }
@@ -481,7 +481,7 @@ namespace FuncTestTools
                             {
                                 if (!string.IsNullOrEmpty(m_esim) && m_esim.Equals(m_esim3))
                                 {
-                                    AddToList(String.Format("ESIM1 与 ESIM3 iccid 一致：{0}", m_esim));
+                                    AddToList(msg = String.Format("ESIM1 与 ESIM3 iccid 一致：{0}", m_esim));
                                     return false;
                                 }
                             }
@@ -489,7 +489,7 @@ namespace FuncTestTools
                             {
                                 if (!string.IsNullOrEmpty(m_esim2) && m_esim2.Equals(m_esim3))
                                 {
-                                    AddToList(String.Format("ESIM2 与 ESIM3 iccid 一致：{0}", m_esim2));
+                                    AddToList(msg = String.Format("ESIM2 与 ESIM3 iccid 一致：{0}", m_esim2));
                                     return false;
                                 }
                             }
@@ -536,7 +536,7 @@ namespace FuncTestTools
                         {
                             if (!string.IsNullOrEmpty(m_iccid) && m_iccid.Equals(m_esim))
                             {
-                                AddToList(String.Format("SIM 与 ESIM iccid 一致：{0}", m_iccid));
+                                AddToList(msg = String.Format("SIM 与 ESIM iccid 一致：{0}", m_iccid));
                                 return false;
                             }
                         }
@@ -544,7 +544,7 @@ namespace FuncTestTools
                         {
                             if (!string.IsNullOrEmpty(m_iccid) && m_iccid.Equals(m_esim2))
                             {
-                                AddToList(String.Format("SIM 与 ESIM2 iccid 一致：{0}", m_iccid));
+                                AddToList(msg = String.Format("SIM 与 ESIM2 iccid 一致：{0}", m_iccid));
                                 return false;
                             }
                         }
@@ -552,7 +552,7 @@ namespace FuncTestTools
                         {
                             if (!string.IsNullOrEmpty(m_iccid) && m_iccid.Equals(m_esim3))
                             {
-                                AddToList(String.Format("SIM 与 ESIM3 iccid 一致：{0}", m_iccid));
+                                AddToList(msg = String.Format("SIM 与 ESIM3 iccid 一致：{0}", m_iccid));
                                 return false;
                             }
                         }
@@ -560,7 +560,7 @@ namespace FuncTestTools
                         {
                             if (!string.IsNullOrEmpty(m_esim) && m_esim.Equals(m_esim2) && m_esim.Equals(m_esim3))
                             {
-                                AddToList(String.Format("ESIM1 、ESIM2 、ESIM3 iccid 一致：{0}", m_esim));
+                                AddToList(msg = String.Format("ESIM1 、ESIM2 、ESIM3 iccid 一致：{0}", m_esim));
                                 return false;
                             }
 
@@ -569,7 +569,7 @@ namespace FuncTestTools
                         {
                             if (!string.IsNullOrEmpty(m_esim) && m_esim.Equals(m_esim2))
                             {
-                                AddToList(String.Format("ESIM1 与 ESIM2 iccid 一致：{0}", m_esim));
+                                AddToList(msg = String.Format("ESIM1 与 ESIM2 iccid 一致：{0}", m_esim));
                                 return false;
                             }
                         }
@@ -577,7 +577,7 @@ namespace FuncTestTools
                         {
                             if (!string.IsNullOrEmpty(m_esim) && m_esim.Equals(m_esim3))
                             {
-                                AddToList(String.Format("ESIM1 与 ESIM3 iccid 一致：{0}", m_esim));
+                                AddToList(msg = String.Format("ESIM1 与 ESIM3 iccid 一致：{0}", m_esim));
                                 return false;
                             }
                         }
@@ -585,7 +585,7 @@ namespace FuncTestTools
                         {
                             if (!string.IsNullOrEmpty(m_esim2) && m_esim2.Equals(m_esim3))
                             {
-                                AddToList(String.Format("ESIM2 与 ESIM3 iccid 一致：{0}", m_esim2));
+                                AddToList(msg = String.Format("ESIM2 与 ESIM3 iccid 一致：{0}", m_esim2));
                                 return false;
                             }
                         }
@@ -608,7 +608,7 @@ namespace FuncTestTools
                     if (("SN".Equals(Global.funcTestCfg.Check_Scan_Type) || "IMEI".Equals(Global.funcTestCfg.Check_Scan_Type)) &&
                         (!line.ContainsKey("WIFI_MAC") || !Global.CheckCompareMAC(m_wifimac, line["WIFI_MAC"])))
                     {
-                        msg = string.Format("Check from DB WIFI_MAC Fail: Read:{0},DB:{1}", m_wifimac, "WIFI_MAC");
+                        msg = string.Format("Check from DB WIFI_MAC Fail: Read:{0},DB:{1}", m_wifimac, line.ContainsKey("WIFI_MAC") ? line["WIFI_MAC"] : "");
                         AddToList(msg);
                         return false;
                     }
@@ -624,7 +624,7 @@ namespace FuncTestTools
                     if (("SN".Equals(Global.funcTestCfg.Check_Scan_Type) || "IMEI".Equals(Global.funcTestCfg.Check_Scan_Type)) &&
                         "YES".Equals(Global.funcTestCfg.Check_SSID_FromDB) && (!line.ContainsKey("SSID") || !m_ssid.Equals(line["SSID"])))
                     {
-                        msg = string.Format("Check from DB SSID Fail: Read:{0},DB:{1}", m_ssid, "SSID");
+                        msg = string.Format("Check from DB SSID Fail: Read:{0},DB:{1}", m_ssid, line.ContainsKey("SSID") ? line["SSID"] : "");
                         AddToList(msg);
                         return false;
                     }
@@ -640,7 +640,7 @@ namespace FuncTestTools
                     if (("SN".Equals(Global.funcTestCfg.Check_Scan_Type) || "IMEI".Equals(Global.funcTestCfg.Check_Scan_Type)) &&
                         "YES".Equals(Global.funcTestCfg.Check_WIFIKEY_FromDB) && (!line.ContainsKey("WIFI_KEY") || !m_wifikey.Equals(line["WIFI_KEY"])))
                     {
-                        msg = string.Format("Check from DB WIFI_KEY Fail: Read:{0},DB:{1}", m_wifikey, "WIFI_KEY");
+                        msg = string.Format("Check from DB WIFI_KEY Fail: Read:{0},DB:{1}", m_wifikey, line.ContainsKey("WIFI_KEY") ? line["WIFI_KEY"] : "");
                         AddToList(msg);
                         return false;
                     }

@@ -513,7 +513,8 @@ namespace FuncTestTools
                     }
                     AddToList(msg,  MsgType.MSG_FAIL);
                  }
-                   catch{
+                   catch (Exception ex) {
+                       msg = ex.Message;
                        AddToList("CloseSSH onekey Ex："+msg,  MsgType.MSG_PROMPT);
                    }
                 retryCount--;

@@ -280,7 +280,7 @@ namespace FuncTestTools
             {
                 #region 读取WIFI信号强度
 
-                int strength = -1;
+                int strength = 0; // 0: 未读到 (未找到该网络或读取失败), 重试
                 int times = 0;
                 bool bReadStrenthSuccess;
                 bool IsEnabledWifi = false;
@@ -379,6 +379,10 @@ namespace FuncTestTools
                             " Hold:" +
                             hold.ToString();
                     }
+                }
+                else
+                {
+                    msg = language.msgLan.ReadWifiStrengthFail;
                 }
 
                 m_wifistrength5g = strength + "";

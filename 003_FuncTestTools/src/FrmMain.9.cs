@@ -209,18 +209,18 @@ namespace FuncTestTools
 					}
 				}
 			}
-			else
+			else if (flag)
 			{
 				m_led = "PASS";
 				AddToList(msg, AllEnum.MsgType.Note);
 			}
-			if (!LedFail && !LedPass)
+			if (ledTestWaitTime > 0 && !LedFail && !LedPass)
 			{
 				m_led = "FAIL";
 				AddToList(Global.language.msgLan.LedOffFail, AllEnum.MsgType.Error);
 			}
 			this.txtLed.Text = m_led;
-			return flag;
+			return flag && "PASS".Equals(m_led);
 		}
 
 		private bool LedOnekeyTestCamera(ref string msg, int ithreshold, bool bDebug)
@@ -593,7 +593,7 @@ namespace FuncTestTools
 				};
 				text3 = text3 + "_" + data["SCANTYPE"];
 				MDBHelper.CreateDBTable(text2, text3, arrayList, ref text, "", false);
-				data["DTIME"] = DateTime.Now.ToString("yyyy-MM-dd hh:mm:ss fff");
+				data["DTIME"] = DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss fff");
 				foreach (string text4 in arrayList)
 				{
 					if (!data.ContainsKey(text4))

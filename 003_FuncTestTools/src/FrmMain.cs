@@ -122,7 +122,7 @@ namespace FuncTestTools
 
         private void OpenConfig_Click(object sender, EventArgs e)
         {
-            var frmPwd = new FrmPwd(Passwd);
+            using var frmPwd = new FrmPwd(Passwd);
             var dr = frmPwd.ShowDialog();
             if (dr != DialogResult.OK) return;
             Passwd = frmPwd.Passwd;
@@ -143,11 +143,11 @@ namespace FuncTestTools
 
         private void AsyncConfig_Click(object sender, EventArgs e)
         {
-            var frmPwd = new FrmPwd(Passwd);
+            using var frmPwd = new FrmPwd(Passwd);
             var dr = frmPwd.ShowDialog();
             if (dr != DialogResult.OK) return;
             Passwd = frmPwd.Passwd;
-            var frmConfig = new FrmConfig();
+            using var frmConfig = new FrmConfig();
             frmConfig.OKClick -= Config_OKClick;
             frmConfig.OKClick += Config_OKClick;
             frmConfig.ShowDialog();

@@ -83,7 +83,7 @@ namespace FuncTestTools
                 else
                 {
                     AddToList("设备切换网口模式失败");
-
+                    RecordToDB(onekeyflag);
                     return false;
                 }
             }
