@@ -459,7 +459,7 @@ namespace Tests
         public void RunCmd_ReadsOutputAndErrors_LongErrorOutputDoesNotBlock()
         {
             string output = "";
-            System.Threading.Tasks.Task<bool> run = System.Threading.Tasks.Task.Run(() => Global.Run_cmd("head -c 200000 /dev/zero | tr '\\0' e >&2; echo done", ref output));
+            System.Threading.Tasks.Task<bool> run = System.Threading.Tasks.Task.Run(() => Global.Run_cmd("head -c 200000 /dev/zero >&2; echo done", ref output));
             Assert.True(run.Wait(20000), "cmd blocked on its error output");
             Assert.True(run.Result);
             Assert.StartsWith("done", output);

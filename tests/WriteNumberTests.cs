@@ -5,6 +5,7 @@ using System.IO;
 using System.Reflection;
 using System.Windows.Forms;
 using Microsoft.Data.Sqlite;
+using Newtonsoft.Json.Linq;
 using Notion.ProductionTools;
 using Notion.ProductionTools.AllEnum;
 using Notion.ProductionTools.Service;
@@ -238,6 +239,18 @@ namespace Tests
                     Enter(form, "textBox_writesn");
                     Assert.Equal("PCBASN [PCBA2026120100001] is empty or already written.", LastMessage(form, 2));
                 }, "JointTestMode", "YES", "InterfaceAddress", "http://127.0.0.1:18099", "chkIMEIResource", "YES", "SMT_W_IMEI", "YES");
+                // 非高通平台: 写 PCBASN 后写 MES 的 WIFI MAC; 非 AC 模式, MES 的号没有 5G MAC 也照常写号
+                JObject mesData = JObject.Parse(File.ReadAllText(data));
+                ((JObject)mesData["numbers"][0]).Remove("5G_MAC");
+                mesData["written"] = new JObject();   // a new unit on the line (the stand-in's PCBASN was written above)
+                File.WriteAllText(data, mesData.ToString());
+                WithForm((form, device) =>
+                {
+                    TypeIn(form, "textBox_writesn", "PCBA2026121100001");
+                    Enter(form, "textBox_writesn");
+                    Assert.Equal("One-key write PASS.", LastMessage(form));
+                    Assert.Equal("9C:65:EE:10:21:00", Device("WIFIMAC"));
+                }, "JointTestMode", "YES", "InterfaceAddress", "http://127.0.0.1:18099", "chkIMEIResource", "YES", "platformType", "MTK", "wifiMode", "0");
             }
             finally
             {
