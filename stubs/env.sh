@@ -7,7 +7,7 @@ if [ ! -f "$stubs_run/libptyioctl.so" ] || [ "$stubs_dir/ptyioctl.c" -nt "$stubs
     gcc -shared -fPIC -O2 -o "$stubs_run/libptyioctl.so.$$" "$stubs_dir/ptyioctl.c" -ldl
     mv -f "$stubs_run/libptyioctl.so.$$" "$stubs_run/libptyioctl.so"
 fi
-# Windows DLLs that 003_FuncTestTools P/Invokes (stubs/native/*.c): user32.dll, wininet.dll, ImageProcess.dll;
+# Windows DLLs that FuncTestTools P/Invokes (stubs/native/*.c): user32.dll, wininet.dll, ImageProcess.dll;
 # Mono finds "<name>.dll" as lib<name>.so on LD_LIBRARY_PATH
 for lib in user32 wininet ImageProcess; do
     if [ ! -f "$stubs_run/lib$lib.so" ] || [ "$stubs_dir/native/$lib.c" -nt "$stubs_run/lib$lib.so" ]; then

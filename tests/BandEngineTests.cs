@@ -14,7 +14,7 @@ using static Tests.FormProbe;
 namespace Tests
 {
     /// <summary>
-    /// 001_BandEngine: FrmMain as Program.Main builds it, on the device stand-in (module USB id VID_05C6&amp;PID_9091)
+    /// BandEngine: FrmMain as Program.Main builds it, on the device stand-in (module USB id VID_05C6&amp;PID_9091)
     /// </summary>
     public class BandEngineTests
     {

@@ -18,14 +18,14 @@ using static Tests.FormProbe;
 namespace Tests
 {
     /// <summary>
-    /// 003_FuncTestTools, the jobs that need more than the module's AT port: each through the form's own code against
+    /// FuncTestTools, the jobs that need more than the module's AT port: each through the form's own code against
     /// the device stand-in and the stand-ins of the other station devices (DeviceStub --relay/--ammeter/--uart/--web/
     /// --camera, stubs/sshd, the native user32/wininet/ImageProcess stand-ins), settings from 003's SystemConfig.xml
     /// with the changes a test names.
     /// </summary>
     public class FuncTestDevicesTests
     {
-        private static readonly string ConfigFile = Path.Combine(DeviceStand.Root, "003_FuncTestTools", "config", "Standard", "SystemConfig.xml");
+        private static readonly string ConfigFile = Path.Combine(DeviceStand.Root, "FuncTestTools", "config", "Standard", "SystemConfig.xml");
         private static readonly string Stub = Path.Combine(DeviceStand.Root, "stubs", "DeviceStub", "bin", "Release", "net48", "DeviceStub.exe");
         private static readonly int BasePort = 30000 + DeviceStand.WorktreeNumber() % 10000 * 3;
         private static string State { get { return Path.Combine(DeviceStand.Dir, "state.json"); } }
@@ -303,7 +303,7 @@ namespace Tests
             WithForm(form =>
             {
                 foreach (string wav in new[] { "pass.wav", "fail.wav" })
-                    File.Copy(Path.Combine(DeviceStand.Root, "003_FuncTestTools", "Sounds", wav), Path.Combine(DeviceStand.Dir, wav));
+                    File.Copy(Path.Combine(DeviceStand.Root, "FuncTestTools", "Sounds", wav), Path.Combine(DeviceStand.Dir, wav));
                 using (Extra uart1 = Extra.Pty("COM7", "uart"))
                 using (Extra dead = new Extra("socat", "PTY,link=" + DeviceStand.Dir + "/COM8,raw,echo=0 EXEC:\"sleep 60\"", l => File.Exists(Path.Combine(DeviceStand.Dir, "COM8"))))
                 {

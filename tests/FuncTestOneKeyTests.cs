@@ -20,7 +20,7 @@ using static Tests.FormProbe;
 namespace Tests
 {
     /// <summary>
-    /// 003_FuncTestTools: the one-key test (scan + Enter), its records and counts, joint (MES) mode, scanning
+    /// FuncTestTools: the one-key test (scan + Enter), its records and counts, joint (MES) mode, scanning
     /// </summary>
     public class FuncTestOneKeyTests
     {

@@ -15,7 +15,7 @@ using static Tests.FormProbe;
 namespace Tests
 {
     /// <summary>
-    /// 003_FuncTestTools: FrmMain as Program.Main builds it, single-item jobs on the device stand-in
+    /// FuncTestTools: FrmMain as Program.Main builds it, single-item jobs on the device stand-in
     /// </summary>
     public class FuncTestTests
     {

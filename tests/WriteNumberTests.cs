@@ -16,12 +16,12 @@ using static Tests.FormProbe;
 namespace Tests
 {
     /// <summary>
-    /// 004_WriteNumberTools: each job through the form's own code against the device stand-in,
+    /// WriteNumberTools: each job through the form's own code against the device stand-in,
     /// settings from 004's SystemConfig.xml (copied to the stand-in's folder) with the changes a test names.
     /// </summary>
     public class WriteNumberTests
     {
-        private static readonly string ConfigFile = Path.Combine(DeviceStand.Root, "004_WriteNumberTools", "config", "WriteNumberTools", "SystemConfig.xml");
+        private static readonly string ConfigFile = Path.Combine(DeviceStand.Root, "WriteNumberTools", "config", "WriteNumberTools", "SystemConfig.xml");
 
         private static void WithForm(Action<FrmMain, DeviceStand> body, params string[] settings)
         {

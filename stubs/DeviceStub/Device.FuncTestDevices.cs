@@ -1,4 +1,4 @@
-// Device stand-in, 003_FuncTestTools part: the devices around the test station that cannot be had here, as extra
+// Device stand-in, FuncTestTools part: the devices around the test station that cannot be had here, as extra
 // modes of the device stand-in (DeviceStub.exe --<mode> ...), all sharing the module's state file:
 //   --relay <state>          relay board on AutoTestKeyPort (socat pty, like the module): Modbus RTU, slave 1, function 05
 //                            "write single coil" (8-byte frames, CRC-16/Modbus checked, answer = echo). Coil 0x0010 is the

@@ -1,5 +1,5 @@
 // Stand-in for the Managed Wifi API (NativeWifi, outside code over Windows wlanapi.dll): the PC's wireless card that
-// hears the module's access points. Only the members 003_FuncTestTools calls (WlanClient.Interfaces,
+// hears the module's access points. Only the members FuncTestTools calls (WlanClient.Interfaces,
 // WlanInterface.GetNetworkBssList, Wlan.WlanBssEntry with dot11Ssid and rssi).
 // The air is the device stand-in's state file, named by the environment variable DEVICE_STATE_FILE (stubs/start sets
 // it): one wireless interface when it is set; a scan finds the module's 2.4 GHz network SSID while WIFI is 1, with

@@ -1,4 +1,4 @@
-/* Stand-in for ImageProcess.dll (the camera LED judge of 003_FuncTestTools), on 24-bit BMP pictures such as the
+/* Stand-in for ImageProcess.dll (the camera LED judge of FuncTestTools), on 24-bit BMP pictures such as the
  * stand-in camera takes (stubs/DeviceStub --camera). A pixel is lit when its brightest channel is above 128.
  *   test_SampleImageProcessdialog(file) / ...Manual(file): learns the LED spots of a sample picture (all LEDs on):
  *       column runs of lit pixels, each with its bounding box; writes them to SampleImageProject.txt in the current

@@ -1,4 +1,4 @@
-/* Stand-in for the three user32.dll window functions 003_FuncTestTools calls (FindWindow, GetWindowRect,
+/* Stand-in for the three user32.dll window functions FuncTestTools calls (FindWindow, GetWindowRect,
  * MoveWindow), on X11: a window handle is the X window id. libX11 is loaded at run time (no headers needed).
  * MessageBoxTimeoutW is not here: Notion.ProductionTools.MessageBoxTimeOut then shows its own form.
  * Built by stubs/env.sh into stubs/run/libuser32.so (Mono finds "user32.dll" there through LD_LIBRARY_PATH). */

@@ -1,4 +1,4 @@
-/* Stand-in for wininet.dll InternetGetConnectedState (003_FuncTestTools' network timers): connected, with the LAN
+/* Stand-in for wininet.dll InternetGetConnectedState (FuncTestTools' network timers): connected, with the LAN
  * flag, when a network interface other than loopback is up and running with an IPv4 address, as Windows reports a
  * configured LAN adapter. Built by stubs/env.sh into stubs/run/libwininet.so. */
 #include <ifaddrs.h>
