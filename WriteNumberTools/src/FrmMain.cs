@@ -44,37 +44,37 @@ namespace WriteNumberTools
         /// <returns></returns>
         private bool OnekeyWrite()
         {
-            bool flag = false;
+            bool success = false;
             if (writeType == WriteType.Access)
             {
-                flag = OnekeyWrite_Access();
+                success = OnekeyWrite_Access();
             }
             else if (writeType == WriteType.SMT)
             {
                 if (Global.jointConfig.JointTestMode)
                 {
-                    flag = OnekeyWrite_SMT_Net(Global.writeNumCfg.CosurFocus);
+                    success = OnekeyWrite_SMT_Net(Global.writeNumCfg.CosurFocus);
                 }
                 else
                 {
-                    flag = OnekeyWrite_SMT();
+                    success = OnekeyWrite_SMT();
                 }
             }
-            if (flag)
+            if (success)
             {
-                flag = AfterOnekeyWrite();
+                success = AfterOnekeyWrite();
             }
-            return flag;
+            return success;
         }
 
         private bool OnekeyWrite_SMT_Net(string type)
         {
             Global.logger.Log(LogLevel.Info, "---------------SMT_Net  begin------------------------");
             data["WTYPE"] = "SMT_Net";
-            string conn = Global.workPath + Global.appConfig.DbNameForRead;
+            string dbFile = Global.workPath + Global.appConfig.DbNameForRead;
             String p_msg = "";
             Dictionary<String, String> data_netfile = null;
-            AllEnum.SelectCondition bc = AllEnum.SelectCondition.IMEI;
+            AllEnum.SelectCondition condition = AllEnum.SelectCondition.IMEI;
             string condition_value = null;
             if ("SN".Equals(type))
             {
@@ -84,7 +84,7 @@ namespace WriteNumberTools
                     AddToList("Please scan sn first!", AllEnum.MsgType.Fail);
                     return false;
                 }
-                bc = AllEnum.SelectCondition.SN;
+                condition = AllEnum.SelectCondition.SN;
             }
             else if ("PCBASN".Equals(type))
             {
@@ -94,7 +94,7 @@ namespace WriteNumberTools
                     AddToList("Please scan pcbasn first!", AllEnum.MsgType.Fail);
                     return false;
                 }
-                bc = AllEnum.SelectCondition.PCBASN;
+                condition = AllEnum.SelectCondition.PCBASN;
             }
             else
             {
@@ -104,12 +104,12 @@ namespace WriteNumberTools
                     AddToList("Please scan imei first!", AllEnum.MsgType.Fail);
                     return false;
                 }
-                bc = AllEnum.SelectCondition.IMEI;
+                condition = AllEnum.SelectCondition.IMEI;
             }
             if ("YES".Equals(Global.appConfig.chkIMEIResource))
             {
                 if (!NetDBHelper.ReadNetDB(Global.jointConfig.InterfaceAddress, condition_value,
-            Global.jointConfig.ProjectName, Global.jointConfig.SubProjectName, Global.jointConfig.Batch, ref data_netfile, ref p_msg, bc))
+            Global.jointConfig.ProjectName, Global.jointConfig.SubProjectName, Global.jointConfig.Batch, ref data_netfile, ref p_msg, condition))
                 {
                     AddToList(p_msg, AllEnum.MsgType.Fail);
                     return false;
@@ -117,7 +117,7 @@ namespace WriteNumberTools
             }
             else
             {
-                if (!MDBHelper.ReadDB(condition_value, "", conn, Global.appConfig.TableNameForRead, ref data_netfile, ref p_msg, bc, 0))
+                if (!MDBHelper.ReadDB(condition_value, "", dbFile, Global.appConfig.TableNameForRead, ref data_netfile, ref p_msg, condition, 0))
                 {
                     AddToList(p_msg, AllEnum.MsgType.Fail);
                     return false;
@@ -357,9 +357,9 @@ namespace WriteNumberTools
             if (Global.oneKeyRead.VCardID)
             {
                 string queryItem = data["PCBASN"];
-                string mConnIti = Global.workPath + Global.appConfig.DbNameForRead;
+                string dbFile = Global.workPath + Global.appConfig.DbNameForRead;
                 Dictionary<String, String> allData = null;
-                if (!(MDBHelper.ReadDB(queryItem, "", mConnIti, Global.appConfig.TableNameForRead, ref allData, ref read_msg, AllEnum.SelectCondition.SN, 0)))
+                if (!(MDBHelper.ReadDB(queryItem, "", dbFile, Global.appConfig.TableNameForRead, ref allData, ref read_msg, AllEnum.SelectCondition.SN, 0)))
                 {
                     AddToList(read_msg, AllEnum.MsgType.Fail);
                     return false;
@@ -390,7 +390,7 @@ namespace WriteNumberTools
         {
             Global.logger.Log(LogLevel.Info, "---------------ACCESS  begin------------------------");
             data["WTYPE"] = "Access";
-            String conn = Global.workPath + Global.appConfig.DbNameForRead;
+            String dbFile = Global.workPath + Global.appConfig.DbNameForRead;
             String p_msg = "";
             //read pcbasn from router
             if (PlatformType.Router == Global.platformType)
@@ -405,7 +405,7 @@ namespace WriteNumberTools
                 }
                 string item_sn = textBox_readsn.Text;
                 Dictionary<String, String> data_read_dbsn = null;
-                if (!(MDBHelper.ReadDB(item_sn, "", conn,
+                if (!(MDBHelper.ReadDB(item_sn, "", dbFile,
                     Global.appConfig.TableNameForRead, ref data_read_dbsn, ref p_msg, AllEnum.SelectCondition.SN, 0)))
                 {
                     AddToList(p_msg, AllEnum.MsgType.Fail);
@@ -484,7 +484,7 @@ namespace WriteNumberTools
                 }
                 else
                 {
-                    if (!(MDBHelper.ReadDB(imeistr, "", conn,
+                    if (!(MDBHelper.ReadDB(imeistr, "", dbFile,
                    Global.appConfig.TableNameForRead, ref data_readpcbasn, ref p_msg, AllEnum.SelectCondition.IMEI, 0)))
                     {
                         AddToList(p_msg, AllEnum.MsgType.Fail);
@@ -679,10 +679,10 @@ namespace WriteNumberTools
                 this.ShowJointMode();
                 this.ShowCount();
                 Global.appConfig.PowerBank = SystemConfig.GetConfigData("PowerBank", "", true);
-                Thread th2 = new Thread(new ThreadStart(ShowComMode));
-                th2.Start();
-                Thread th3 = new Thread(new ThreadStart(ShowSSHMode)); //ssh open port
-                th3.Start();
+                Thread comThread = new Thread(new ThreadStart(ShowComMode));
+                comThread.Start();
+                Thread sshThread = new Thread(new ThreadStart(ShowSSHMode)); //ssh open port
+                sshThread.Start();
                 this.InitCursorFocused();
                 Upgrade.Deloldpath();
             }
