@@ -45,7 +45,7 @@ namespace WriteNumberTools
         private bool OnekeyWrite()
         {
             bool success = false;
-            if (writeType == WriteType.Access)
+            if (writeType == WriteType.ACCESS)
             {
                 success = OnekeyWrite_Access();
             }
