@@ -23,9 +23,9 @@ namespace Notion.ProductionTools
         }
 
         /// <summary>
-        /// 读配置; flag 为 true 时, 缺少的键以默认值写入文件
+        /// 读配置; addIfMissing 为 true 时, 缺少的键以默认值写入文件
         /// </summary>
-        public static string GetConfigData(string key, string defaultValue, bool flag = false)
+        public static string GetConfigData(string key, string defaultValue, bool addIfMissing = false)
         {
             lock (locker)
             {
@@ -33,7 +33,7 @@ namespace Notion.ProductionTools
                 XmlElement node = Find(doc, key);
                 if (node != null)
                     return node.GetAttribute("value");
-                if (flag)
+                if (addIfMissing)
                     WriteConfigData(key, defaultValue, true);
                 return defaultValue;
             }
@@ -46,9 +46,9 @@ namespace Notion.ProductionTools
         }
 
         /// <summary>
-        /// 写配置; flag 为 true 时, 缺少的键会被添加
+        /// 写配置; addIfMissing 为 true 时, 缺少的键会被添加
         /// </summary>
-        public static bool WriteConfigData(string key, string value, bool flag)
+        public static bool WriteConfigData(string key, string value, bool addIfMissing)
         {
             lock (locker)
             {
@@ -56,7 +56,7 @@ namespace Notion.ProductionTools
                 XmlElement node = Find(doc, key);
                 if (node == null)
                 {
-                    if (!flag)
+                    if (!addIfMissing)
                         return false;
                     node = doc.CreateElement("add");
                     node.SetAttribute("key", key);
