@@ -82,13 +82,13 @@ namespace Notion.ProductionTools
             {
                 string response = string.Empty;
                 string msg = string.Empty;
-                bool ret = new PlatService(Global.platformType).SendAT(cmd, ref response, ref msg);
-                string text = (response.Length > 0 ? response + Environment.NewLine : string.Empty) + (ret ? "OK" : msg);
+                bool ok = new PlatService(Global.platformType).SendAT(cmd, ref response, ref msg);
+                string answer = (response.Length > 0 ? response + Environment.NewLine : string.Empty) + (ok ? "OK" : msg);
                 try
                 {
                     BeginInvoke(new EventHandler((s, a) =>
                     {
-                        AppendText(text);
+                        AppendText(answer);
                         btnSend.Enabled = true;
                         txtCmd.SelectAll();
                         txtCmd.Focus();

@@ -45,8 +45,8 @@ namespace Notion.ProductionTools
                     {
                         continue;
                     }
-                    string text = sb.ToString();
-                    if (text.EndsWith(lineEnd) && (text.Contains(expect) || text.Contains("ERROR")))
+                    string received = sb.ToString();
+                    if (received.EndsWith(lineEnd) && (received.Contains(expect) || received.Contains("ERROR")))
                         break;
                 }
                 reply = sb.ToString();

@@ -33,12 +33,12 @@ namespace Notion.ProductionTools
                 };
                 string response = HttpRequestHelper.GetResponseString(
                     HttpRequestHelper.CreatePostHttpResponse(interfaceAddress + GetNumber, 0, request.ToString(Formatting.None), null, null));
-                JObject jo = JObject.Parse(response);
-                msg = (string)jo["message"];
-                if ((string)jo["status"] != "200")
+                JObject answer = JObject.Parse(response);
+                msg = (string)answer["message"];
+                if ((string)answer["status"] != "200")
                     return false;
                 data = new Dictionary<string, string>();
-                foreach (var item in (JObject)jo["result"])
+                foreach (var item in (JObject)answer["result"])
                     data[item.Key] = (string)item.Value;
                 return true;
             }

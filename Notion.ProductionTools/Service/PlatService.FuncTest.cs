@@ -162,8 +162,8 @@ namespace Notion.ProductionTools.Service
             string v = string.Empty;
             if (!ReadItem("RFCAL", "RF CAL", ref v, ref msg))
                 return false;
-            string[] f = (v + ",,,,").Split(',');
-            gsm = f[0]; td = f[1]; lte = f[2]; wcdma = f[3]; nr = f[4];
+            string[] fields = (v + ",,,,").Split(',');
+            gsm = fields[0]; td = fields[1]; lte = fields[2]; wcdma = fields[3]; nr = fields[4];
             return true;
         }
 
@@ -177,8 +177,8 @@ namespace Notion.ProductionTools.Service
             string v = string.Empty;
             if (!ReadItem("RFRSSI", "RF RSSI", ref v, ref msg))
                 return false;
-            string[] f = (v + ",,").Split(',');
-            rssi2g = f[0]; rssi3g = f[1]; rssi4g = f[2];
+            string[] fields = (v + ",,").Split(',');
+            rssi2g = fields[0]; rssi3g = fields[1]; rssi4g = fields[2];
             msg = "2G:" + rssi2g + " 3G:" + rssi3g + " 4G:" + rssi4g;
             return CheckHold("2G RSSI", rssi2g, Global.compareItem.Check2GRSSI, ref msg)
                 && CheckHold("3G RSSI", rssi3g, Global.compareItem.Check3GRSSI, ref msg)
