@@ -11,7 +11,7 @@ using Notion.ProductionTools.AllEnum;
 namespace Notion.ProductionTools
 {
     /// <summary>
-    /// 全局变量: 功能测试工具 (003) 用到的成员
+    /// 全局变量: 功能测试工具 (FuncTestTools) 用到的成员
     /// </summary>
     public partial class Global
     {

@@ -4,7 +4,7 @@ using Notion.ProductionTools.AllEnum;
 namespace Notion.ProductionTools.Service
 {
     /// <summary>
-    /// 平台服务: 功能测试工具 (003) 用到的模块指令 (AT 键见 stubs/README.md "FuncTestTools")
+    /// 平台服务: 功能测试工具 (FuncTestTools) 用到的模块指令 (AT 键见 stubs/README.md "FuncTestTools")
     /// </summary>
     public partial class PlatService
     {

@@ -3,7 +3,7 @@ using System.Text.RegularExpressions;
 namespace Notion.ProductionTools.Service
 {
     /// <summary>
-    /// 平台服务: 经网口 (SSH 到 AP 网关) 的模块指令 (003 网络平台的联网检测)
+    /// 平台服务: 经网口 (SSH 到 AP 网关) 的模块指令 (FuncTestTools 网络平台的联网检测)
     /// </summary>
     public partial class PlatService
     {
