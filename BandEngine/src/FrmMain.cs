@@ -90,25 +90,25 @@ namespace BandEngine
             this.menuStrips.Items[0].Text = menuLan.menuFile;
             this.menuStrips.Items[1].Text = menuLan.menuAbout;
             #region File
-            ToolStripMenuItem item1 = new ToolStripMenuItem(menuLan.ConfigFile);
-            this.MenuItemFile.DropDownItems.Insert(0, item1);
-            item1.Click += new EventHandler(OpenConfig_Click);
+            ToolStripMenuItem configFileItem = new ToolStripMenuItem(menuLan.ConfigFile);
+            this.MenuItemFile.DropDownItems.Insert(0, configFileItem);
+            configFileItem.Click += new EventHandler(OpenConfig_Click);
 
-            ToolStripMenuItem item2 = new ToolStripMenuItem(menuLan.AsyncConfig);
-            this.MenuItemFile.DropDownItems.Insert(1, item2);
-            item2.Click += new EventHandler(AsyncConfig_Click);
+            ToolStripMenuItem asyncConfigItem = new ToolStripMenuItem(menuLan.AsyncConfig);
+            this.MenuItemFile.DropDownItems.Insert(1, asyncConfigItem);
+            asyncConfigItem.Click += new EventHandler(AsyncConfig_Click);
 
-            ToolStripMenuItem item3 = new ToolStripMenuItem(menuLan.OpenLog);
-            this.MenuItemFile.DropDownItems.Insert(2, item3);
-            item3.Click += new EventHandler(OpenLog_Click);
+            ToolStripMenuItem openLogItem = new ToolStripMenuItem(menuLan.OpenLog);
+            this.MenuItemFile.DropDownItems.Insert(2, openLogItem);
+            openLogItem.Click += new EventHandler(OpenLog_Click);
 
-            ToolStripMenuItem item4 = new ToolStripMenuItem(menuLan.OpenWorkPath);
-            this.MenuItemFile.DropDownItems.Insert(3, item4);
-            item4.Click += new EventHandler(OpenWorkPath_Click);
+            ToolStripMenuItem workPathItem = new ToolStripMenuItem(menuLan.OpenWorkPath);
+            this.MenuItemFile.DropDownItems.Insert(3, workPathItem);
+            workPathItem.Click += new EventHandler(OpenWorkPath_Click);
 
-            ToolStripMenuItem item5 = new ToolStripMenuItem(menuLan.ATCmd);
-            this.MenuItemFile.DropDownItems.Insert(4, item5);
-            item5.Click += new EventHandler(FrmCmd_Click);
+            ToolStripMenuItem atCmdItem = new ToolStripMenuItem(menuLan.ATCmd);
+            this.MenuItemFile.DropDownItems.Insert(4, atCmdItem);
+            atCmdItem.Click += new EventHandler(FrmCmd_Click);
             #endregion
         }
         /// <summary>
@@ -117,12 +117,12 @@ namespace BandEngine
         void OpenConfig_Click(object sender, EventArgs e)
         {
             string FilePath = string.Format(@"{0}\{1}\{2}", "config", "BandEngine", "SystemConfig.xml");
-            string FileName = string.Format("{0}{1}", AppDomain.CurrentDomain.BaseDirectory, FilePath);
+            string configFile = string.Format("{0}{1}", AppDomain.CurrentDomain.BaseDirectory, FilePath);
 
             ProcessStartInfo psi = new ProcessStartInfo()
             {
                 FileName = "notepad.exe",
-                Arguments = FileName
+                Arguments = configFile
             };
             string currentDir = Directory.GetCurrentDirectory();
             psi.WorkingDirectory = currentDir;
@@ -689,16 +689,16 @@ namespace BandEngine
         /// <param name="UTMSBand"></param>
         private void ShowUTMSBand(int UTMSBand)
         {
-            string bandHex = Convert.ToString(UTMSBand, 2).PadLeft(9, '0');
-            chkUBand9.Checked = bandHex[0] == '1';
-            chkUBand8.Checked = bandHex[1] == '1';
-            chkUBand7.Checked = bandHex[2] == '1';
-            chkUBand6.Checked = bandHex[3] == '1';
-            chkUBand5.Checked = bandHex[4] == '1';
-            chkUBand4.Checked = bandHex[5] == '1';
-            chkUBand3.Checked = bandHex[6] == '1';
-            chkUBand2.Checked = bandHex[7] == '1';
-            chkUBand1.Checked = bandHex[8] == '1';
+            string bandBits = Convert.ToString(UTMSBand, 2).PadLeft(9, '0');
+            chkUBand9.Checked = bandBits[0] == '1';
+            chkUBand8.Checked = bandBits[1] == '1';
+            chkUBand7.Checked = bandBits[2] == '1';
+            chkUBand6.Checked = bandBits[3] == '1';
+            chkUBand5.Checked = bandBits[4] == '1';
+            chkUBand4.Checked = bandBits[5] == '1';
+            chkUBand3.Checked = bandBits[6] == '1';
+            chkUBand2.Checked = bandBits[7] == '1';
+            chkUBand1.Checked = bandBits[8] == '1';
         }
         /// <summary>
         /// GSM Band Show
@@ -706,14 +706,14 @@ namespace BandEngine
         /// <param name="GSMBand"></param>
         private void ShowGSMBand(int GSMBand)
         {
-            string bandHex = Convert.ToString(GSMBand, 2).PadLeft(8, '0');
-            chkGSM850.Checked = bandHex[1] == '1';
-            chkGSM480.Checked = bandHex[2] == '1';
-            chkGSM450.Checked = bandHex[3] == '1';
-            chkEGSM900.Checked = bandHex[4] == '1';
-            chkPCSGSM1900.Checked = bandHex[5] == '1';
-            chkDCSGSM1800.Checked = bandHex[6] == '1';
-            chkPGSM900.Checked = bandHex[7] == '1';
+            string bandBits = Convert.ToString(GSMBand, 2).PadLeft(8, '0');
+            chkGSM850.Checked = bandBits[1] == '1';
+            chkGSM480.Checked = bandBits[2] == '1';
+            chkGSM450.Checked = bandBits[3] == '1';
+            chkEGSM900.Checked = bandBits[4] == '1';
+            chkPCSGSM1900.Checked = bandBits[5] == '1';
+            chkDCSGSM1800.Checked = bandBits[6] == '1';
+            chkPGSM900.Checked = bandBits[7] == '1';
         }
         /// <summary>
         /// 显示Mode
@@ -877,15 +877,15 @@ namespace BandEngine
             {
                 is1802 = true;
             }
-            string[] tempBand = r_Data.Split(',');
+            string[] bandFields = r_Data.Split(',');
             if (Global.platformType == PlatformType.Qualcomm)
             {
-                if (tempBand.Length == 8)
+                if (bandFields.Length == 8)
                 {
                     r_Data += ",0";
                 }
             }
-            if (comboBox1.SelectedIndex == 1 && tempBand.Length != 13)
+            if (comboBox1.SelectedIndex == 1 && bandFields.Length != 13)
             {
                 AddToList("5G Band长度异常...", MsgType.Error);
                 return;
