@@ -124,11 +124,10 @@ namespace BandEngine
                 FileName = "notepad.exe",
                 Arguments = configFile
             };
-            string currentDir = Directory.GetCurrentDirectory();
-            psi.WorkingDirectory = currentDir;
+            psi.WorkingDirectory = Directory.GetCurrentDirectory();
             try
             {
-                Process p = Process.Start(psi);
+                Process.Start(psi);
             }
             catch (System.ComponentModel.Win32Exception ex)
             {
@@ -785,8 +784,7 @@ namespace BandEngine
                 box.Checked = false;
             foreach (string band in bandArr)
             {
-                int tempBand = Convert.ToInt32(band);
-                switch (tempBand)
+                switch (Convert.ToInt32(band))
                 {
                     case 1:
                         this.chkBand1.Checked = true;
