@@ -78,14 +78,14 @@ namespace BandEngine
         /// <summary>
         /// 显示 PASS/FAIL
         /// </summary>
-        private void ShowTestResult(bool flag)
+        private void ShowTestResult(bool passed)
         {
             Bitmap image = new Bitmap(pBox.Width, pBox.Height);
             using (Graphics g = Graphics.FromImage(image))
             using (Font font = new Font(FontFamily.GenericSansSerif, 11F, FontStyle.Bold))
             {
-                g.Clear(flag ? Color.LimeGreen : Color.Red);
-                TextRenderer.DrawText(g, flag ? "PASS" : "FAIL", font, new Rectangle(0, 0, image.Width, image.Height),
+                g.Clear(passed ? Color.LimeGreen : Color.Red);
+                TextRenderer.DrawText(g, passed ? "PASS" : "FAIL", font, new Rectangle(0, 0, image.Width, image.Height),
                     Color.White, TextFormatFlags.HorizontalCenter | TextFormatFlags.VerticalCenter);
             }
             pBox.Image?.Dispose(); // 上一次的结果图
