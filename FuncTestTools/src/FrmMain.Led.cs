@@ -22,36 +22,36 @@ namespace FuncTestTools
 		{
 			LedPass = (LedFail = false);
 			msg = (m_led = "");
-			string[] array = Global.funcTestCfg.LedContents.Split(new char[]
+			string[] ledContents = Global.funcTestCfg.LedContents.Split(new char[]
 			{
 			';'
 			});
-			bool flag = this.service.LedOn(ref m_led, ref msg, array);
-			if (!flag)
+			bool success = this.service.LedOn(ref m_led, ref msg, ledContents);
+			if (!success)
 			{
 				m_led = "FAIL";
 				this.AddToList(msg, AllEnum.MsgType.Error);
 			}
 			else if (Global.appConfig.ledtesthelptips == "YES")
 			{
-				Thread val = new Thread(LedHelpFunc);
-				val.Start();
+				Thread tipsThread = new Thread(LedHelpFunc);
+				tipsThread.Start();
 				int ledTestWaitTime = Global.funcTestCfg.GetLedTestWaitTime();
 				if (ledTestWaitTime > 0)
 				{
 					this.AddToList("正在进行led灯测试.....", AllEnum.MsgType.Hint);
 					int cycliclightingled = Global.funcTestCfg.GetCycliclightingled();
-					int num = 0;
+					int secondsLit = 0;
 					for (int i = ledTestWaitTime; i > 0; i--)
 					{
-						if (cycliclightingled > 0 && num % Global.funcTestCfg.GetCycliclightingled() == cycliclightingled - 1)
+						if (cycliclightingled > 0 && secondsLit % Global.funcTestCfg.GetCycliclightingled() == cycliclightingled - 1)
 						{
-							this.service.LedOn(ref m_led, ref msg, array);
-							num = 0;
+							this.service.LedOn(ref m_led, ref msg, ledContents);
+							secondsLit = 0;
 						}
 						else
 						{
-							num++;
+							secondsLit++;
 						}
 						this.txtLed.Text = ((i >= 0) ? i.ToString() : null);
 						Thread.Sleep(1000);
@@ -65,7 +65,7 @@ namespace FuncTestTools
 							else
 							{
 								m_led = "FAIL";
-								flag = false;
+								success = false;
 							}
 							break;
 						}
@@ -75,26 +75,26 @@ namespace FuncTestTools
 				{
 					m_led = "PASS";
 				}
-				val.Abort();
+				tipsThread.Abort();
 			}
 			else
 			{
-				int ledTestWaitTime2 = Global.funcTestCfg.GetLedTestWaitTime();
-				if (ledTestWaitTime2 > 0)
+				int ledTestWaitTime = Global.funcTestCfg.GetLedTestWaitTime();
+				if (ledTestWaitTime > 0)
 				{
 					this.AddToList("正在进行led灯测试.....", AllEnum.MsgType.Hint);
-					int cycliclightingled2 = Global.funcTestCfg.GetCycliclightingled();
-					int num2 = 0;
-					for (int j = ledTestWaitTime2; j > 0; j--)
+					int cycliclightingled = Global.funcTestCfg.GetCycliclightingled();
+					int secondsLit = 0;
+					for (int j = ledTestWaitTime; j > 0; j--)
 					{
-						if (cycliclightingled2 > 0 && num2 % Global.funcTestCfg.GetCycliclightingled() == cycliclightingled2 - 1)
+						if (cycliclightingled > 0 && secondsLit % Global.funcTestCfg.GetCycliclightingled() == cycliclightingled - 1)
 						{
-							this.service.LedOn(ref m_led, ref msg, array);
-							num2 = 0;
+							this.service.LedOn(ref m_led, ref msg, ledContents);
+							secondsLit = 0;
 						}
 						else
 						{
-							num2++;
+							secondsLit++;
 						}
 						this.txtLed.Text = ((j >= 0) ? j.ToString() : null);
 						Thread.Sleep(1000);
@@ -108,7 +108,7 @@ namespace FuncTestTools
 							else
 							{
 								m_led = "FAIL";
-								flag = false;
+								success = false;
 							}
 							break;
 						}
@@ -119,8 +119,8 @@ namespace FuncTestTools
 					m_led = "PASS";
 				}
 			}
-			flag = "PASS".Equals(m_led);
-			if (flag)
+			success = "PASS".Equals(m_led);
+			if (success)
 			{
 				msg = Global.language.msgLan.LedOnSucc;
 				AddToList(Global.language.msgLan.LedOnSucc, AllEnum.MsgType.Note);
@@ -132,7 +132,7 @@ namespace FuncTestTools
 			}
 			txtLed.Text = m_led;
 			data["LED"] = m_led;
-			return flag;
+			return success;
 		}
 
 		private bool LedOnCamera(ref string msg)
@@ -143,16 +143,16 @@ namespace FuncTestTools
 			{
 				';'
 			});
-			bool flag = this.service.LedOn(ref this.m_led, ref msg, ledContents);
-			if (flag)
+			bool success = this.service.LedOn(ref this.m_led, ref msg, ledContents);
+			if (success)
 			{
-				flag = Camera.Capture(ref msg);
+				success = Camera.Capture(ref msg);
 			}
-			if (!flag)
+			if (!success)
 			{
 				AddToList(msg, AllEnum.MsgType.Error);
 			}
-			return flag;
+			return success;
 		}
 
 		private void BtnLedOff_Click(object sender, EventArgs e)
@@ -164,12 +164,12 @@ namespace FuncTestTools
 		{
 			LedPass = (LedFail = false);
 			msg = (m_led = "");
-			string[] array = Global.funcTestCfg.LedContents.Split(new char[]
+			string[] ledContents = Global.funcTestCfg.LedContents.Split(new char[]
 			{
 			';'
 			});
-			bool flag = this.service.LedOff(ref m_led, ref msg, array);
-			if (!flag)
+			bool success = this.service.LedOff(ref m_led, ref msg, ledContents);
+			if (!success)
 			{
 				m_led = "FAIL";
 				this.AddToList(msg, AllEnum.MsgType.Error);
@@ -178,17 +178,17 @@ namespace FuncTestTools
 			if (ledTestWaitTime > 0)
 			{
 				int cycliclightingled = Global.funcTestCfg.GetCycliclightingled();
-				int num = 0;
+				int secondsLit = 0;
 				for (int i = ledTestWaitTime; i > 0; i--)
 				{
-					if (cycliclightingled > 0 && num % Global.funcTestCfg.GetCycliclightingled() == cycliclightingled - 1)
+					if (cycliclightingled > 0 && secondsLit % Global.funcTestCfg.GetCycliclightingled() == cycliclightingled - 1)
 					{
-						this.service.LedOff(ref m_led, ref msg, array);
-						num = 0;
+						this.service.LedOff(ref m_led, ref msg, ledContents);
+						secondsLit = 0;
 					}
 					else
 					{
-						num++;
+						secondsLit++;
 					}
 					this.txtLed.Text = ((i >= 0) ? i.ToString() : null);
 					Thread.Sleep(1000);
@@ -209,7 +209,7 @@ namespace FuncTestTools
 					}
 				}
 			}
-			else if (flag)
+			else if (success)
 			{
 				m_led = "PASS";
 				AddToList(msg, AllEnum.MsgType.Note);
@@ -220,36 +220,36 @@ namespace FuncTestTools
 				AddToList(Global.language.msgLan.LedOffFail, AllEnum.MsgType.Error);
 			}
 			this.txtLed.Text = m_led;
-			return flag && "PASS".Equals(m_led);
+			return success && "PASS".Equals(m_led);
 		}
 
 		private bool LedOnekeyTestCamera(ref string msg, int ithreshold, bool bDebug)
 		{
 			LedPass = (LedFail = false);
 			msg = (m_led = "");
-			int num = 0;
+			int attempts = 0;
 			bool result = false;
-			bool flag;
+			bool retry;
 			do
 			{
-				num++;
-				string text = "";
-				if (!LedOnCamera(ref text))
+				attempts++;
+				string samplePath = "";
+				if (!LedOnCamera(ref samplePath))
 				{
 					AddToList(Global.language.msgLan.LedOffFail, AllEnum.MsgType.Error);
 				}
 				Thread.Sleep(1000);
-				if (!File.Exists(text))
+				if (!File.Exists(samplePath))
 				{
 					AddToList("获取LED 测试样本失败!", AllEnum.MsgType.Error);
 				}
 				else
 				{
-					result = TestSampleImageProjectInfo(text, ithreshold, bDebug);
+					result = TestSampleImageProjectInfo(samplePath, ithreshold, bDebug);
 				}
-				flag = (!result && num < 3);
+				retry = (!result && attempts < 3);
 			}
-			while (flag);
+			while (retry);
 			if (!result)
 			{
 				m_led = "FAIL";
@@ -280,25 +280,25 @@ namespace FuncTestTools
 			LedPass = (LedFail = false);
 			msg = (m_led = "");
 			bool result = false;
-			string text = "1,1,1,1,1";
+			string ledTypes = "1,1,1,1,1";
 			if ("YES".Equals(SystemConfig.GetConfigData("PowerGreen", string.Empty, true)))
 			{
-				text = "2,1,1,1,1";
+				ledTypes = "2,1,1,1,1";
 			}
-			int num = 0;
-			bool flag;
+			int attempts = 0;
+			bool retry;
 			do
 			{
-				num++;
-				string text2 = "";
-				if (!LedOnCamera(ref text2))
+				attempts++;
+				string samplePath = "";
+				if (!LedOnCamera(ref samplePath))
 				{
 					AddToList(Global.language.msgLan.LedOffFail, AllEnum.MsgType.Error);
 				}
 				Thread.Sleep(1000);
 				AddToList("已获取点亮led灯样本", AllEnum.MsgType.Tip);
 				Global.logger.Info("已获取点亮led灯样本");
-				if (!File.Exists(text2))
+				if (!File.Exists(samplePath))
 				{
 					AddToList("获取LED 测试样本失败!", AllEnum.MsgType.Error);
 					Global.logger.Info("获取LED 测试样本失败!");
@@ -310,11 +310,11 @@ namespace FuncTestTools
 				}
 				else
 				{
-					result = TestAllLedOnEx(text2, text, 0.0001, bDebug, bLedVertical);
+					result = TestAllLedOnEx(samplePath, ledTypes, 0.0001, bDebug, bLedVertical);
 				}
-				flag = (!result && num < 3);
+				retry = (!result && attempts < 3);
 			}
-			while (flag);
+			while (retry);
 			if (!result)
 			{
 				m_led = "FAIL";
@@ -359,14 +359,14 @@ namespace FuncTestTools
 
 		private bool ReadUSBMode(ref string msg)
 		{
-			string text = "";
-			if (!service.ReadUSBMode(ref text, ref msg))
+			string usbMode = "";
+			if (!service.ReadUSBMode(ref usbMode, ref msg))
 			{
 				AddToList(msg, AllEnum.MsgType.Error);
 				return false;
 			}
 			AddToList(msg, AllEnum.MsgType.Note);
-			ShowResult(text);
+			ShowResult(usbMode);
 			return true;
 		}
 
@@ -481,11 +481,11 @@ namespace FuncTestTools
 			this.FuncCall(this.btnOpenSSH, new FrmMain.CallDelegate(this.OpenSSH), false);
 		}
 
-		private void RecordToDB(bool flag)
+		private void RecordToDB(bool pass)
 		{
 			if ("YES".Equals(Global.appConfig.useMDB))
 			{
-				if (this.WriteToAccess(flag))
+				if (this.WriteToAccess(pass))
 				{
 					this.AddToList(Global.language.msgLan.WriteToAccess, AllEnum.MsgType.Note);
 					return;
@@ -494,29 +494,29 @@ namespace FuncTestTools
 			}
 		}
 
-		private bool WriteToAccess(bool flag)
+		private bool WriteToAccess(bool pass)
 		{
 			bool result;
 			try
 			{
-				string text = "";
-				string text2 = Directory.GetCurrentDirectory();
-				if (flag)
+				string dbMsg = "";
+				string dbPath = Directory.GetCurrentDirectory();
+				if (pass)
 				{
 					data["RESULT"] = "PASS";
-					text2 += "\\PASS.mdb";
+					dbPath += "\\PASS.mdb";
 				}
 				else
 				{
 					data["RESULT"] = "FAIL";
-					text2 += "\\FAIL.mdb";
+					dbPath += "\\FAIL.mdb";
 				}
-				if (!File.Exists(text2))
+				if (!File.Exists(dbPath))
 				{
-					MDBHelper.CreateDB(text2, ref text, "", false);
+					MDBHelper.CreateDB(dbPath, ref dbMsg, "", false);
 				}
-				string text3 = "FuncTest";
-				ArrayList arrayList = new ArrayList
+				string tableName = "FuncTest";
+				ArrayList columns = new ArrayList
 				{
 					"RESULT",
 					"SCANTYPE",
@@ -591,33 +591,33 @@ namespace FuncTestTools
 					"CustomerCode",
 					"ShortCode"
 				};
-				text3 = text3 + "_" + data["SCANTYPE"];
-				MDBHelper.CreateDBTable(text2, text3, arrayList, ref text, "", false);
+				tableName = tableName + "_" + data["SCANTYPE"];
+				MDBHelper.CreateDBTable(dbPath, tableName, columns, ref dbMsg, "", false);
 				data["DTIME"] = DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss fff");
-				foreach (string text4 in arrayList)
+				foreach (string column in columns)
 				{
-					if (!data.ContainsKey(text4))
+					if (!data.ContainsKey(column))
 					{
-						data[text4] = "";
+						data[column] = "";
 					}
 				}
-				foreach (string key in new List<string>(data.Keys)) if (!arrayList.Contains(key)) data.Remove(key); // 表中没有的列 (BRLANIP, MODE ...) 不插入
+				foreach (string key in new List<string>(data.Keys)) if (!columns.Contains(key)) data.Remove(key); // 表中没有的列 (BRLANIP, MODE ...) 不插入
 				if (data != null && data.ContainsKey("IMEI"))
 				{
-					string sql = string.Concat(new string[]
+					string deleteSql = string.Concat(new string[]
 					{
 					"DELETE FROM ",
-					text3,
+					tableName,
 					" WHERE IMEI='",
 					(data["IMEI"] ?? "").Replace("'", "''"),
 					"'"
 					});
-					MDBHelper.ExecuteNonQuery(text2, sql, ref text, "");
+					MDBHelper.ExecuteNonQuery(dbPath, deleteSql, ref dbMsg, "");
 				}
-				string sql2 = MDBHelper.ConstructInsertSql(text3, data);
-				int num = MDBHelper.ExecuteNonQuery(text2, sql2, ref text, "");
+				string insertSql = MDBHelper.ConstructInsertSql(tableName, data);
+				int rows = MDBHelper.ExecuteNonQuery(dbPath, insertSql, ref dbMsg, "");
 				data.Clear();
-				result = (num == 1);
+				result = (rows == 1);
 			}
 			catch (Exception ex)
 			{
@@ -664,10 +664,10 @@ namespace FuncTestTools
 			AddToList("Current testing is under way...", AllEnum.MsgType.Hint);
 			tdmTest.TimerDownEv += Tdm_TimerDownEv;
 			tdmTest.ShowCurrentEv += Tdm_ShowCurrentEv;
-			bool flag = tdmTest.Test(Global.funcTestCfg.GetSampling(), Global.funcTestCfg.GetSamplingTime(), ref msg);
+			bool success = tdmTest.Test(Global.funcTestCfg.GetSampling(), Global.funcTestCfg.GetSamplingTime(), ref msg);
 			tdmTest.TimerDownEv -= Tdm_TimerDownEv;
 			tdmTest.ShowCurrentEv -= Tdm_ShowCurrentEv;
-			if (flag)
+			if (success)
 			{
 				txtChargeCurrnetResult.Text = "PASS";
 				AddToList(msg, AllEnum.MsgType.Note);
@@ -679,7 +679,7 @@ namespace FuncTestTools
 			}
 			data["CURRENT"] = m_Current;
 			txtCurrent.Text = m_Current;
-			return flag;
+			return success;
 		}
 
 		private void BtnSDIO3_Click(object sender, EventArgs e)
@@ -698,8 +698,8 @@ namespace FuncTestTools
 				this.AddToList("SDIO3 config is closed.", AllEnum.MsgType.Hint);
 				return true;
 			}
-			bool flag = service.SDIO3(ref msg);
-			if (flag)
+			bool success = service.SDIO3(ref msg);
+			if (success)
 			{
 				this.AddToList(msg, AllEnum.MsgType.Note);
 			}
@@ -707,7 +707,7 @@ namespace FuncTestTools
 			{
 				this.AddToList(msg, AllEnum.MsgType.Error);
 			}
-			return flag;
+			return success;
 		}
 
 		private void BtncheckUSB_Click(object sender, EventArgs e)
@@ -786,12 +786,12 @@ namespace FuncTestTools
 			m_CPVerTimeOwn = "";
 			this.textBox_readverOwn.Text = "";
 			this.textBox_readverTimeOwn.Text = "";
-			bool flag = this.service.ReadVerInternal(ref m_CPVerOwn, ref m_CPVerTimeOwn, ref msg);
+			bool success = this.service.ReadVerInternal(ref m_CPVerOwn, ref m_CPVerTimeOwn, ref msg);
 			this.textBox_readverOwn.Text = m_CPVerOwn;
 			this.textBox_readverTimeOwn.Text = m_CPVerTimeOwn;
 			this.data["OwnCPVER"] = m_CPVerOwn;
 			this.data["OwnCPVERTIME"] = m_CPVerTimeOwn;
-			if (flag)
+			if (success)
 			{
 				this.AddToList(msg, AllEnum.MsgType.Note);
 			}
@@ -799,7 +799,7 @@ namespace FuncTestTools
 			{
 				this.AddToList(msg, AllEnum.MsgType.Error);
 			}
-			return flag;
+			return success;
 		}
 
 		private void Button_readapverOwn_Click(object sender, EventArgs e)
@@ -849,7 +849,7 @@ namespace FuncTestTools
 					timeout = 500
 				};
 				AsyncHexSerialPort asyncHexSerialPort = new AsyncHexSerialPort(config);
-				string text = "";
+				string reply = "";
 				byte[] cmdBuff = new byte[]
 				{
 					1,
@@ -861,7 +861,7 @@ namespace FuncTestTools
 					141,
 				   byte.MaxValue
 				};
-				asyncHexSerialPort.SyncSendDataHex(cmdBuff, ref text, "\r\n");
+				asyncHexSerialPort.SyncSendDataHex(cmdBuff, ref reply, "\r\n");
 				return;
 			}
 			AddToList("气缸继电器配置端口无效", AllEnum.MsgType.Error);
@@ -877,7 +877,7 @@ namespace FuncTestTools
 				timeout = 500
 			};
 			AsyncHexSerialPort asyncHexSerialPort = new AsyncHexSerialPort(config);
-			string text = "";
+			string reply = "";
 			byte[] cmdBuff = new byte[]
 			{
 				1,
@@ -889,7 +889,7 @@ namespace FuncTestTools
 			  204,
 			 15
 			};
-			asyncHexSerialPort.SyncSendDataHex(cmdBuff, ref text, "\r\n");
+			asyncHexSerialPort.SyncSendDataHex(cmdBuff, ref reply, "\r\n");
 		}
 
 		public void ExcuteKeyPress()
@@ -902,8 +902,8 @@ namespace FuncTestTools
 				timeout = 100
 			};
 			AsyncHexSerialPort asyncHexSerialPort = new AsyncHexSerialPort(config);
-			string text = "";
-			byte[] item = new byte[]
+			string reply = "";
+			byte[] relayOn = new byte[]
 			{
 				1,
 				5,
@@ -914,7 +914,7 @@ namespace FuncTestTools
 				221,
 				250
 			};
-			byte[] item2 = new byte[]
+			byte[] relayOff = new byte[]
 			{
 				1,
 				5,
@@ -925,13 +925,13 @@ namespace FuncTestTools
 				156,
 				10
 			};
-			List<byte[]> list = new List<byte[]>
+			List<byte[]> cmds = new List<byte[]>
 			{
-				item,
-				item2
+				relayOn,
+				relayOff
 			};
-			asyncHexSerialPort.SyncSendDataHexList(list, ref text, "\r\n");
-			list.Clear();
+			asyncHexSerialPort.SyncSendDataHexList(cmds, ref reply, "\r\n");
+			cmds.Clear();
 		}
 
 		public string Passwd
@@ -954,17 +954,17 @@ namespace FuncTestTools
 		{
 			this.m_chipID = "";
 			this.txtChipID.Text = this.m_chipID;
-			bool flag = this.service.ReadChipID(ref this.m_chipID, ref msg);
+			bool success = this.service.ReadChipID(ref this.m_chipID, ref msg);
 			this.txtChipID.Text = this.m_chipID;
 			this.data["CHIPID"] = this.m_chipID;
 			Global.logger.Log(LogLevel.Info, "随机码:" + this.m_chipID);
 			int chipIDigit = Global.funcTestCfg.GetChipIDigit();
 			if (this.m_chipID.Length < chipIDigit)
 			{
-				flag = false;
+				success = false;
 				msg = "ChipID 位数校验失败，请确认！";
 			}
-			if (flag)
+			if (success)
 			{
 				this.AddToList(msg, AllEnum.MsgType.Note);
 			}
@@ -972,7 +972,7 @@ namespace FuncTestTools
 			{
 				this.AddToList(msg, AllEnum.MsgType.Error);
 			}
-			return flag;
+			return success;
 		}
 	}
 }
