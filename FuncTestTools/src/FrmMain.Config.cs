@@ -355,11 +355,11 @@ namespace FuncTestTools
             ShowSingle();
 
             #region 外挂参数判定
-            if (((int)Global.platformType == (int)PlatformType.AraLTE
-                    || (int)Global.platformType == (int)PlatformType.MarlinLTE
-                    || (int)Global.platformType == (int)PlatformType.AFSM730_B
+            if ((Global.platformType == PlatformType.AraLTE
+                    || Global.platformType == PlatformType.MarlinLTE
+                    || Global.platformType == PlatformType.AFSM730_B
                 )
-                || (int)Global.platformType == (int)PlatformType.CM730)
+                || Global.platformType == PlatformType.CM730)
             {
                 Global.appConfig.CPECloseSSH = "";
                 Global.appConfig.CPEKingKey = "";
