@@ -14,11 +14,11 @@ namespace FuncTestTools
     public partial class FrmMain : Form
     {
         #region 当前方案：更新加载配置文件（升级程序和外网服务器通讯）
-        public bool UpdateConfig(string sss)
+        public bool UpdateConfig(string funcOptions)
         {
             try
             {
-                var jsonObject = (JObject)JsonConvert.DeserializeObject(sss);
+                var jsonObject = (JObject)JsonConvert.DeserializeObject(funcOptions);
                 var oneKeyObject = jsonObject["oneKey"].ToString();
 
                 // 测试项打开关闭
