@@ -19,10 +19,8 @@ namespace FuncTestTools
             try
             {
                 var jsonObject = (JObject)JsonConvert.DeserializeObject(funcOptions);
-                var oneKeyObject = jsonObject["oneKey"].ToString();
 
                 // 测试项打开关闭
-                string s = jsonObject["oneKey"]["UART1_Onekey"].ToString();
                 Global.oneKeyRead.UART1 = "true".Equals(jsonObject["oneKey"]["UART1_Onekey"].ToString());
                 Global.oneKeyRead.UART2 = "true".Equals(jsonObject["oneKey"]["UART2_Onekey"].ToString());
                 Global.oneKeyRead.CpVer = "true".Equals(jsonObject["oneKey"]["R_VER_Onekey"].ToString());
@@ -115,7 +113,6 @@ namespace FuncTestTools
 
              
              
-                var segmentObject = jsonObject["segment"].ToString();
 
                 // 测试项比较
                 Global.compareItem.CheckCPVer = jsonObject["segment"]["Check_Release_CP_Ver"].ToString();
