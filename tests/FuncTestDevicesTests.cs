@@ -239,7 +239,7 @@ namespace Tests
             {
                 PressKeyAfter(1500);
                 Assert.True(Job(form, "KeyTest"));
-                Assert.Contains("KEY:1", Get<StringBuilder>(form, "sb").ToString());
+                Assert.Contains("KEY:1", Get<StringBuilder>(form, "keySerialLog").ToString());
             }, "platformType", "RDA", "KeytestTime", "6", "QueryInterfaceOfKeytest", "NO");
         }
 

@@ -436,12 +436,12 @@ namespace FuncTestTools
         private void Sp_DataReceived(object sender, SerialDataReceivedEventArgs e)
         {
             string strTmpReceive = m_sp.ReadExisting();
-            tmps = strTmpReceive.Split('\n');
-            foreach (var each in tmps)
+            keySerialLines = strTmpReceive.Split('\n');
+            foreach (var each in keySerialLines)
             {
                 if (-1 == each.IndexOf("SQ"))
                 {
-                    sb.Append(each);
+                    keySerialLog.Append(each);
                     logger.Log(NLog.LogLevel.Info, each);
                 }
             }
@@ -462,7 +462,7 @@ namespace FuncTestTools
                 {
 
                     btnexitkeytest.Enabled = false;
-                    sb = new StringBuilder();
+                    keySerialLog = new StringBuilder();
                     m_sp = new SerialPort(serialsConfig.portName, serialsConfig.baudRate, serialsConfig.parity, serialsConfig.dataBits);
                     m_sp.DataReceived += Sp_DataReceived;
                     if (!m_sp.IsOpen) m_sp.Open();
@@ -478,13 +478,13 @@ namespace FuncTestTools
                         || platformType == PlatformType.PHONE
                         || (AllEnum.YesNo.YES.ToString().Equals(funcTestCfg.Mifi1826test)
                     && platformType == PlatformType.MDM9x07)) &&
-                        -1 != sb.ToString().IndexOf("0"))
+                        -1 != keySerialLog.ToString().IndexOf("0"))
 
                     {
                         break;
                     }
                     else if (platformType == PlatformType.RDA
-                        && (-1 != sb.ToString().IndexOf("KEY:1") || (-1 != sb.ToString().IndexOf("KEY:0"))))
+                        && (-1 != keySerialLog.ToString().IndexOf("KEY:1") || (-1 != keySerialLog.ToString().IndexOf("KEY:0"))))
                     {
                         break;
                     }
@@ -549,7 +549,7 @@ namespace FuncTestTools
                 if (platformType == PlatformType.MTK || platformType == PlatformType.MOBILE ||
                     platformType == PlatformType.PHONE || platformType == PlatformType.RDA|| (AllEnum.YesNo.YES.ToString().Equals(funcTestCfg.Mifi1826test) && platformType == PlatformType.MDM9x07))
                 {
-                    if (-1 == sb.ToString().IndexOf("0"))
+                    if (-1 == keySerialLog.ToString().IndexOf("0"))
                     {
                         m_mifikey = "FAIL";
                         msg = language.msgLan.KeyTestFail;
@@ -650,7 +650,7 @@ namespace FuncTestTools
                 if (platformType == PlatformType.MTK || platformType == PlatformType.MOBILE ||
                     platformType == PlatformType.PHONE || (AllEnum.YesNo.YES.ToString().Equals(funcTestCfg.Mifi1826test) && platformType == PlatformType.MDM9x07))
                 {
-                    if (-1 == sb.ToString().IndexOf("0"))
+                    if (-1 == keySerialLog.ToString().IndexOf("0"))
                     {
                         m_mifikey = "FAIL";
                         msg = language.msgLan.KeyTestFail;

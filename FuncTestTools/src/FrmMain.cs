@@ -304,8 +304,8 @@ namespace FuncTestTools
         public EsimCfg on_work = new EsimCfg();
 
         private bool keytestBreak = false;
-        private StringBuilder sb = null;
-        private string[] tmps = null;
+        private StringBuilder keySerialLog = null;
+        private string[] keySerialLines = null;
         private System.IO.Ports.SerialPort m_sp = null;
         private string keyMsg="";
         private string hasKey="";
