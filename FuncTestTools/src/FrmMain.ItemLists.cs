@@ -497,8 +497,8 @@ namespace FuncTestTools
                     scanComArray[i2] = cbx_scanCom.GetItemText(cbx_scanCom.Items[i2]);
                 }
 
-                IEnumerable<string> portList2 = ports.Union(scanComArray);
-                foreach (string port in portList2)
+                IEnumerable<string> allPorts = ports.Union(scanComArray);
+                foreach (string port in allPorts)
                 {
                     if (!cbx_scanCom.Items.Contains(port))
                     {

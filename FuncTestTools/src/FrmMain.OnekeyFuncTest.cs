@@ -149,12 +149,12 @@ namespace FuncTestTools
 
                 if (Global.oneKeyRead.LedTest_Onekey)
                 {
-                    bool usingFlash = false;
+                    bool bDebug = false;
                     if ("YES".Equals(Global.funcTestCfg.CameraCheckled))
                     {
                         if ("YES".Equals(Global.funcTestCfg.CheckledOnOnly))
                         {
-                            if (!LedOnekeyTestCameraAI(ref msg, usingFlash, true))
+                            if (!LedOnekeyTestCameraAI(ref msg, bDebug, true))
                                 return false;
                         }
                         else
@@ -163,7 +163,7 @@ namespace FuncTestTools
                             int th = 20;
                             if (strTh.Length > 0)
                                 th = int.Parse(strTh);
-                            if (!LedOnekeyTestCamera(ref msg, th, usingFlash))
+                            if (!LedOnekeyTestCamera(ref msg, th, bDebug))
                                 return false;
                         }
                     }
