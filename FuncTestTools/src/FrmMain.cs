@@ -54,31 +54,31 @@ namespace FuncTestTools
             MeunLan meunLan = language.menuLan;
             menuStrips.Items[0].Text = meunLan.menuFile;
             menuStrips.Items[2].Text = meunLan.menuAbout;
-            var menufile1 = new ToolStripMenuItem(meunLan.ConfigFile);
-            MenuItemFile.DropDownItems.Insert(0, menufile1);
-            menufile1.Click += OpenConfig_Click;
-            var menufile2 = new ToolStripMenuItem(meunLan.AsyncConfig);
-            MenuItemFile.DropDownItems.Insert(1, menufile2);
-            menufile2.Click += AsyncConfig_Click;
-            var menufile3 = new ToolStripMenuItem(meunLan.OpenLog);
-            MenuItemFile.DropDownItems.Insert(2, menufile3);
-            menufile3.Click += OpenLog_Click;
-            var menufile4 = new ToolStripMenuItem(meunLan.OpenWorkPath);
-            MenuItemFile.DropDownItems.Insert(3, menufile4);
-            menufile4.Click += OpenWorkPath_Click;
-            var menufile5 = new ToolStripMenuItem(meunLan.ATCmd);
-            MenuItemFile.DropDownItems.Insert(4, menufile5);
-            menufile5.Click += FrmCmd_Click;
-            var menufile6 = new ToolStripMenuItem("Clear Count");
-            MenuItemFile.DropDownItems.Insert(5, menufile6);
-            menufile6.Click += MenuCLear_Click;
-            var aa = SystemConfig.GetConfigData("CameraTestLED", string.Empty, true);
-            var cf = SystemConfig.GetConfigData("CameraCheckLEDOnOnly", string.Empty, true);
-            if (aa == "YES" && cf != "YES")
+            var menuConfigFile = new ToolStripMenuItem(meunLan.ConfigFile);
+            MenuItemFile.DropDownItems.Insert(0, menuConfigFile);
+            menuConfigFile.Click += OpenConfig_Click;
+            var menuAsyncConfig = new ToolStripMenuItem(meunLan.AsyncConfig);
+            MenuItemFile.DropDownItems.Insert(1, menuAsyncConfig);
+            menuAsyncConfig.Click += AsyncConfig_Click;
+            var menuOpenLog = new ToolStripMenuItem(meunLan.OpenLog);
+            MenuItemFile.DropDownItems.Insert(2, menuOpenLog);
+            menuOpenLog.Click += OpenLog_Click;
+            var menuOpenWorkPath = new ToolStripMenuItem(meunLan.OpenWorkPath);
+            MenuItemFile.DropDownItems.Insert(3, menuOpenWorkPath);
+            menuOpenWorkPath.Click += OpenWorkPath_Click;
+            var menuATCmd = new ToolStripMenuItem(meunLan.ATCmd);
+            MenuItemFile.DropDownItems.Insert(4, menuATCmd);
+            menuATCmd.Click += FrmCmd_Click;
+            var menuClearCount = new ToolStripMenuItem("Clear Count");
+            MenuItemFile.DropDownItems.Insert(5, menuClearCount);
+            menuClearCount.Click += MenuCLear_Click;
+            var cameraTestLed = SystemConfig.GetConfigData("CameraTestLED", string.Empty, true);
+            var cameraLedOnOnly = SystemConfig.GetConfigData("CameraCheckLEDOnOnly", string.Empty, true);
+            if (cameraTestLed == "YES" && cameraLedOnOnly != "YES")
             {
-                var menufile7 = new ToolStripMenuItem("样本图像处理");
-                MenuItemFile.DropDownItems.Insert(6, menufile7);
-                menufile7.Click += SampleImageProcess_Click;
+                var menuSampleImage = new ToolStripMenuItem("样本图像处理");
+                MenuItemFile.DropDownItems.Insert(6, menuSampleImage);
+                menuSampleImage.Click += SampleImageProcess_Click;
             }
             if (toolType == 0)
                 SMTMenuItem.PerformClick();
