@@ -97,7 +97,6 @@ namespace FuncTestTools
 
         private void SampleImageProcess_Click(object sender, EventArgs e)
         {
-            string filelend = "";
             string filepath = "";
             var ledOnResult = LedOnCamera(ref filepath);
             if (!ledOnResult)
@@ -133,7 +132,7 @@ namespace FuncTestTools
             openConfig.WorkingDirectory = currentPath;
             try
             {
-                var p = Process.Start(openConfig);
+                Process.Start(openConfig);
             }
             catch (Win32Exception ex)
             {
