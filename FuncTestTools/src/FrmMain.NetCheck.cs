@@ -335,12 +335,12 @@ namespace FuncTestTools
                 {
                     string url = Global.jointConfig.InterfaceAddress + "/interface/getProConfig?batch=" + Global.jointConfig.Batch;
                     Global.logger.Log(LogLevel.Info, "URL:" + url);
-                    var r = HttpRequestHelper.CreateGetHttpResponse(url, 0, null, null);
-                    string data = HttpRequestHelper.GetResponseString(r);
+                    var response = HttpRequestHelper.CreateGetHttpResponse(url, 0, null, null);
+                    string answer = HttpRequestHelper.GetResponseString(response);
 
-                    Global.logger.Log(LogLevel.Info, "Response:" + data);
+                    Global.logger.Log(LogLevel.Info, "Response:" + answer);
 
-                    Newtonsoft.Json.Linq.JObject jsonRes = (Newtonsoft.Json.Linq.JObject)JsonConvert.DeserializeObject(data);
+                    Newtonsoft.Json.Linq.JObject jsonRes = (Newtonsoft.Json.Linq.JObject)JsonConvert.DeserializeObject(answer);
 
                    
                     Global.funSpotCheck = "1" == jsonRes["data"]["funSpotCheck"].ToString();

@@ -186,8 +186,8 @@ namespace FuncTestTools
                 #region 开始测试
                 if (Global.jointConfig.JointTestMode)
                 {
-                    bool ct = false;
-                    success = OnekeyTest_Net(loginURL, ref ct, ref msg);//联网模式
+                    bool posted = false;
+                    success = OnekeyTest_Net(loginURL, ref posted, ref msg);//联网模式
                     if (!success)
                     {
                         Invoke(new EventHandler(delegate
@@ -205,7 +205,7 @@ namespace FuncTestTools
                         }));
                     }
                    
-                    if (!ct)
+                    if (!posted)
                         PostFailData(loginURL);
                 }
                 else
@@ -268,19 +268,19 @@ namespace FuncTestTools
                     }
                 }
 
-                string s = "{\"method\":\"" + method + "\",\"ack\":1,\"params\":{\"pcbasn\":\"" + m_pcbasn + "\",\"workStation\":\"" +
+                string json = "{\"method\":\"" + method + "\",\"ack\":1,\"params\":{\"pcbasn\":\"" + m_pcbasn + "\",\"workStation\":\"" +
                        Global.jointConfig.WorkNumber + "\",\"proName\":\"" + Global.jointConfig.ProjectName + "\",\"subProName\":\"" + Global.jointConfig.SubProjectName + "\",\"batch\":\"" +
                        Global.jointConfig.Batch + "\",\"operator\":\"" + Global.jointConfig.Operator + "\",\"deviceid\":\"" + Global.jointConfig.DeviceID + "\"}}";
-                Global.logger.Log(LogLevel.Info, "Request:" + s);
-                HttpWebResponse response1 = HttpRequestHelper.CreatePostHttpResponse(loginURL, 0, s, null, null);
-                string response2json = HttpRequestHelper.GetResponseString(response1);
-                Global.logger.Log(LogLevel.Info, "Response:" + response2json);
-                JObject jo = (JObject)JsonConvert.DeserializeObject(response2json);
+                Global.logger.Log(LogLevel.Info, "Request:" + json);
+                HttpWebResponse response = HttpRequestHelper.CreatePostHttpResponse(loginURL, 0, json, null, null);
+                string answer = HttpRequestHelper.GetResponseString(response);
+                Global.logger.Log(LogLevel.Info, "Response:" + answer);
+                JObject jo = (JObject)JsonConvert.DeserializeObject(answer);
                 string ack = jo["ack"].ToString();
                 string status = jo["status"].ToString();
-                string flag = jo["result"]["execFlag"].ToString();//联网状态
+                string execFlag = jo["result"]["execFlag"].ToString();//联网状态
                 msg = jo["message"].ToString();
-                if (ack == "2" && status == "200" && flag == "1")
+                if (ack == "2" && status == "200" && execFlag == "1")
                 {
                     try
                     {
@@ -583,10 +583,10 @@ namespace FuncTestTools
                 "\",\"vcardid\":\"" + m_virCardID + "\",\"chipid\":\"" + m_chipID + "\",\"esimid\":\"" + m_esim + "\",\"esim2id\":\"" + m_esim2 + "\",\"esim3id\":\"" + m_esim3 + eSIM + ",\"adc\":\"" + m_adc + "\",\"mmi\":\"" + m_mmi + "\",\"wificalstate\":\"" + wificaltate
                 + "\",\"battery\":\"" + m_batterycheckresult + "\",\"wifi5g\":\"" + m_wifi5g + "\",\"usbmode\":\"" + checkusb + "\",\"nal\":\"" + m_nal + "\",\"devicemodel\":\"" + m_deviceModel + "\"" + ",\"customercode\":\"" + m_customerCode + "\",\"shortcode\":\"" + m_shortCode + "\"}}";
             Global.logger.Log(LogLevel.Info, result2json);
-            HttpWebResponse response3 = HttpRequestHelper.CreatePostHttpResponse(loginURL, 0, result2json, null, null);
-            string response4json = HttpRequestHelper.GetResponseString(response3);
-            Global.logger.Log(LogLevel.Info, response4json);
-            JObject jo = (JObject)JsonConvert.DeserializeObject(response4json);
+            HttpWebResponse response = HttpRequestHelper.CreatePostHttpResponse(loginURL, 0, result2json, null, null);
+            string answer = HttpRequestHelper.GetResponseString(response);
+            Global.logger.Log(LogLevel.Info, answer);
+            JObject jo = (JObject)JsonConvert.DeserializeObject(answer);
             string ack = jo["ack"].ToString();
             string status = jo["status"].ToString();
             string message = jo["message"].ToString();
