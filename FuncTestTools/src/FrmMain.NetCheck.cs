@@ -568,9 +568,9 @@ namespace FuncTestTools
         #endregion
 
         #region Show TestResult
-        private bool ShowTestResult(bool flag, bool sound, ref string result)
+        private bool ShowTestResult(bool success, bool sound, ref string result)
         {
-            if (flag)
+            if (success)
             {
                 result = "PASS";
                 if (Global.languageType == LanguageType.Chinese)
@@ -583,8 +583,8 @@ namespace FuncTestTools
                 }
                 if (sound)
                 {
-                    System.Media.SoundPlayer s = new System.Media.SoundPlayer("pass.wav");
-                    s.Play();
+                    System.Media.SoundPlayer player = new System.Media.SoundPlayer("pass.wav");
+                    player.Play();
                 }
             }
             else
@@ -600,11 +600,11 @@ namespace FuncTestTools
                 }
                 if (sound)
                 {
-                    System.Media.SoundPlayer s = new System.Media.SoundPlayer("fail.wav");
-                    s.Play();
+                    System.Media.SoundPlayer player = new System.Media.SoundPlayer("fail.wav");
+                    player.Play();
                 }
             }
-            return flag;
+            return success;
         }
         #endregion
         #region Opration

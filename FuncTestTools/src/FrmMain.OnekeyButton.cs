@@ -596,14 +596,14 @@ namespace FuncTestTools
             }
         }
 
-        private void ShowOnekeyTestSatus(bool flag, string msg, bool isGoing = false, bool changeImage = true)
+        private void ShowOnekeyTestSatus(bool success, string msg, bool isGoing = false, bool changeImage = true)
         {
             Invoke(new EventHandler(delegate
             {
                 txt_Onekey.Text = msg;
                 if (!isGoing)
                 {
-                    if (flag)
+                    if (success)
                     {
                             Global.appConfig.CountSuccess++;
                     }
@@ -625,11 +625,11 @@ namespace FuncTestTools
                         {                        
                             if ("YES".Equals(Global.appConfig.CombinWorkstations) && Global.combinedworkstation.CW_Reset_After_FuncTest && Global.combinedworkstation.CW_WaitReset_UntilSucess && !"SMT".Equals(Global.funcTestCfg.Check_Scan_Type))
                             {                                
-                                pBox_onekey.Image = flag ? Resource.succ_cn : Resource.fail_cn;
+                                pBox_onekey.Image = success ? Resource.succ_cn : Resource.fail_cn;
                             }
                             else
                             { 
-                                pBox_onekey.Image = flag ? Resource.succ_cn : Resource.fail_cn;
+                                pBox_onekey.Image = success ? Resource.succ_cn : Resource.fail_cn;
                             }
                         }
                     }
@@ -643,11 +643,11 @@ namespace FuncTestTools
                         {
                             if ("YES".Equals(Global.appConfig.CombinWorkstations) && Global.combinedworkstation.CW_Reset_After_FuncTest && Global.combinedworkstation.CW_WaitReset_UntilSucess  && !"SMT".Equals(Global.funcTestCfg.Check_Scan_Type))
                             {                                
-                                pBox_onekey.Image = flag ? Resource.succ_en : Resource.fail_en;
+                                pBox_onekey.Image = success ? Resource.succ_en : Resource.fail_en;
                             }
                             else
                             { 
-                                pBox_onekey.Image = flag ? Resource.succ_en : Resource.fail_en;
+                                pBox_onekey.Image = success ? Resource.succ_en : Resource.fail_en;
                             }
                         }
                     }
