@@ -229,11 +229,11 @@ namespace FuncTestTools
                     {
                         for (int i = 0; i < esim1List.Count; i++)
                         {
-                            string strIMEIStart = esim1List[i].Split(':')[0].Substring(0, 19);
-                            string strIMEIEnd = esim1List[i].Split(':')[1].Substring(0, 19);
-                            Global.logger.Log(LogLevel.Info, "Start：" + strIMEIStart + "；End：" + strIMEIEnd);
+                            string strICCIDStart = esim1List[i].Split(':')[0].Substring(0, 19);
+                            string strICCIDEnd = esim1List[i].Split(':')[1].Substring(0, 19);
+                            Global.logger.Log(LogLevel.Info, "Start：" + strICCIDStart + "；End：" + strICCIDEnd);
 
-                            if ((string.Compare(m_esim.Substring(0, 19), strIMEIStart) >= 0) && (string.Compare(m_esim.Substring(0, 19), strIMEIEnd) <= 0))
+                            if ((string.Compare(m_esim.Substring(0, 19), strICCIDStart) >= 0) && (string.Compare(m_esim.Substring(0, 19), strICCIDEnd) <= 0))
                             {
                                 ret = true;
                                 msg = "eSIM1-ICCID OA数据库检验通过";
@@ -329,10 +329,10 @@ namespace FuncTestTools
                     {
                         for (int i = 0; i < esim2List.Count; i++)
                         {
-                            string strIMEIStart = esim2List[i].Split(':')[0].Substring(0, 19);
-                            string strIMEIEnd = esim2List[i].Split(':')[1].Substring(0, 19);
+                            string strICCIDStart = esim2List[i].Split(':')[0].Substring(0, 19);
+                            string strICCIDEnd = esim2List[i].Split(':')[1].Substring(0, 19);
 
-                            if ((string.Compare(m_esim2.Substring(0, 19), strIMEIStart) >= 0) && (string.Compare(m_esim2.Substring(0, 19), strIMEIEnd) <= 0))
+                            if ((string.Compare(m_esim2.Substring(0, 19), strICCIDStart) >= 0) && (string.Compare(m_esim2.Substring(0, 19), strICCIDEnd) <= 0))
                             {
                                 ret = true;
                                 msg = "eSIM2-ICCID OA数据库检验通过";
@@ -426,10 +426,10 @@ namespace FuncTestTools
                     {
                         for (int i = 0; i < esim3List.Count; i++)
                         {
-                            string strIMEIStart = esim3List[i].Split(':')[0].Substring(0, 19);
-                            string strIMEIEnd = esim3List[i].Split(':')[1].Substring(0, 19);
+                            string strICCIDStart = esim3List[i].Split(':')[0].Substring(0, 19);
+                            string strICCIDEnd = esim3List[i].Split(':')[1].Substring(0, 19);
 
-                            if ((string.Compare(m_esim3.Substring(0, 19), strIMEIStart) >= 0) && (string.Compare(m_esim3.Substring(0, 19), strIMEIEnd) <= 0))
+                            if ((string.Compare(m_esim3.Substring(0, 19), strICCIDStart) >= 0) && (string.Compare(m_esim3.Substring(0, 19), strICCIDEnd) <= 0))
                             {
                                 ret = true;
                                 msg = "eSIM3-ICCID OA数据库检验通过";
