@@ -283,7 +283,7 @@ namespace FuncTestTools
                 int strength = 0; // 0: 未读到 (未找到该网络或读取失败), 重试
                 int times = 0;
                 bool bReadStrenthSuccess;
-                bool IsEnabledWifi = false;
+                bool wlanRestarted = false;
                 do
                 {
 
@@ -341,7 +341,7 @@ namespace FuncTestTools
                     {
                         bReadStrenthSuccess = false;
                         times++;
-                        if (!IsEnabledWifi)
+                        if (!wlanRestarted)
                         {
                             string ret = Execute("netsh interface set interface WLAN4 disabled", 1);
 
@@ -353,7 +353,7 @@ namespace FuncTestTools
 
                             Thread.Sleep(500);
 
-                            IsEnabledWifi = true;
+                            wlanRestarted = true;
                         }
 
                     }
