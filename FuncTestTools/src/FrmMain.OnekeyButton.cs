@@ -103,11 +103,11 @@ namespace FuncTestTools
                 #region 对扫描值扩展为多IMEI,整机PCBASN绑定验证
                 if ("YES".Equals(Global.appConfig.chkIMEIResource))
                 {
-                    SelectCondition sd = default(SelectCondition);
-                    Global.VerifyScanValue(m_ScanValue, ref sd);
+                    SelectCondition condition = default(SelectCondition);
+                    Global.VerifyScanValue(m_ScanValue, ref condition);
                     if (!NetDBHelper.ReadNetDB(Global.jointConfig.InterfaceAddress, m_ScanValue,
                         Global.jointConfig.ProjectName, Global.jointConfig.SubProjectName,
-                        Global.jointConfig.Batch, ref dicIMEI, ref msg,sd))
+                        Global.jointConfig.Batch, ref dicIMEI, ref msg,condition))
                     {
                         AddToList(msg, MsgType.Fail);
                         return;
