@@ -88,11 +88,17 @@ namespace Notion.ProductionTools
     }
 
     /// <summary>
-    /// SSH 配置: 写号工具读取的项
+    /// SSH 配置: 写号工具读取的项 (设置文件 sshGateway/ModuleGateway/sshUserName/sshPassword/sshPort/wifiMode)
     /// </summary>
     public partial class SshConfig
     {
+        /// <summary>
+        /// CPE 网关地址
+        /// </summary>
         public string Gateway = string.Empty;
+        /// <summary>
+        /// 模块网关地址
+        /// </summary>
         public string ModuleGateway = string.Empty;
         public string UserName = string.Empty;
         public string Password = string.Empty;
@@ -101,7 +107,7 @@ namespace Notion.ProductionTools
     }
 
     /// <summary>
-    /// 程序配置: 写号工具读取的项
+    /// 程序配置: 写号工具读取的项 (设置文件中的同名键)
     /// </summary>
     public partial class AppConfig
     {
@@ -111,7 +117,9 @@ namespace Notion.ProductionTools
         public string DbNameForRead = string.Empty, TableNameForRead = string.Empty, chkIMEIResource = string.Empty;
         public string WebUIpwd = string.Empty, LanMAC = string.Empty, CPECloseSSH = string.Empty, SDIO3 = string.Empty;
         public string PowerBank = string.Empty, BandConfirmation = string.Empty, checkSlic = string.Empty, P50NewRule = string.Empty;
+        // ATCmdUnLock: AT 解锁指令
         public string WifiTranscode = string.Empty, checkRICCID = string.Empty, VoicePrompt = string.Empty, ATCmdUnLock = string.Empty;
+        // useMDB: 是否使用 Access 号码库 (YES/NO)
         public string FlashBP = string.Empty, useMDB = string.Empty, MDBPassword = string.Empty, check_asrflag = string.Empty;
         public string cksum_value = string.Empty, MACSplit = ":", COMWaitTime = "1", SSHWaitTime = "1", KingKey = string.Empty;
         public string CPEKingKey = string.Empty, GetIMEI = string.Empty, ResetWaitTime = "0", OpenWrt = string.Empty, https = string.Empty;
