@@ -20,7 +20,7 @@ namespace FuncTestTools
         {
             Global.supportProgram = AllEnum.SupportProgram.Standard;
 
-            #region  3.2a 全局特殊配置项
+            #region 全局特殊配置项
             Global.sshConfig.Gateway = Notion.ProductionTools.SystemConfig.GetConfigData("sshGateway", string.Empty);
             Global.sshConfig.ModuleGateway = Notion.ProductionTools.SystemConfig.GetConfigData("ModuleGateway", string.Empty);
             Global.sshConfig.UserName = Notion.ProductionTools.SystemConfig.GetConfigData("sshUserName", string.Empty);
