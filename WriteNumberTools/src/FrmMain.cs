@@ -469,12 +469,12 @@ namespace WriteNumberTools
 
                 }
                 //query imei info
-                Dictionary<String, String> data_readpcbasn = null;
+                Dictionary<String, String> data_read_dbimei = null;
                 if ("YES".Equals(Global.appConfig.chkIMEIResource)) //current type write ，search_netdb by nettype
                 {
                     if (!(NetDBHelper.ReadNetDB(Global.jointConfig.InterfaceAddress, imeistr,
                 Global.jointConfig.ProjectName, Global.jointConfig.SubProjectName,
-                Global.jointConfig.Batch, ref data_readpcbasn, ref p_msg, AllEnum.SelectCondition.IMEI)))
+                Global.jointConfig.Batch, ref data_read_dbimei, ref p_msg, AllEnum.SelectCondition.IMEI)))
                     {
                         AddToList(p_msg, AllEnum.MsgType.Fail);
                         textBox_writeimei.Focus();
@@ -485,7 +485,7 @@ namespace WriteNumberTools
                 else
                 {
                     if (!(MDBHelper.ReadDB(imeistr, "", dbFile,
-                   Global.appConfig.TableNameForRead, ref data_readpcbasn, ref p_msg, AllEnum.SelectCondition.IMEI, 0)))
+                   Global.appConfig.TableNameForRead, ref data_read_dbimei, ref p_msg, AllEnum.SelectCondition.IMEI, 0)))
                     {
                         AddToList(p_msg, AllEnum.MsgType.Fail);
                         textBox_writeimei.Focus();
@@ -496,9 +496,9 @@ namespace WriteNumberTools
                 if (Global.writeNumCfg.W_WIFIMAC_FromDB_After_W_IMEI)
                 {
                     //7.write mac from DB
-                    if (data_readpcbasn != null && data_readpcbasn.ContainsKey("WIFI_MAC"))
+                    if (data_read_dbimei != null && data_read_dbimei.ContainsKey("WIFI_MAC"))
                     {
-                        textBox_writewifimac.Text = data_readpcbasn["WIFI_MAC"];
+                        textBox_writewifimac.Text = data_read_dbimei["WIFI_MAC"];
                         if (!WriteWIFIMAC(ref p_msg))
                         {
                             return false;
@@ -510,11 +510,11 @@ namespace WriteNumberTools
                         return false;
                     }
 
-                    if (data_readpcbasn != null && data_readpcbasn.ContainsKey("5G_MAC"))
+                    if (data_read_dbimei != null && data_read_dbimei.ContainsKey("5G_MAC"))
                     {
                         if (AllEnum.WIFIModeType.AC == Global.sshConfig.wifiMode)
                         {
-                            textBox_write5gwifimac.Text = data_readpcbasn["5G_MAC"];
+                            textBox_write5gwifimac.Text = data_read_dbimei["5G_MAC"];
                             if (!Write5GWIFIMAC(ref p_msg))
                             {
                                 return false;
@@ -532,9 +532,9 @@ namespace WriteNumberTools
                 //write sn from DB
                 if (Global.writeNumCfg.W_SN_FromDB_After_W_IMEI)
                 {
-                    if (data_readpcbasn != null && data_readpcbasn.ContainsKey("SN"))
+                    if (data_read_dbimei != null && data_read_dbimei.ContainsKey("SN"))
                     {
-                        textBox_writesn.Text = data_readpcbasn["SN"];
+                        textBox_writesn.Text = data_read_dbimei["SN"];
                         if (!WriteSN(ref p_msg))
                         {
                             return false;
@@ -549,9 +549,9 @@ namespace WriteNumberTools
                 //write brlanIP from DB
                 if (Global.writeNumCfg.W_brlanIP_FromDB_After_W_IMEI)
                 {
-                    if (data_readpcbasn != null && data_readpcbasn.ContainsKey("PCBASN"))
+                    if (data_read_dbimei != null && data_read_dbimei.ContainsKey("PCBASN"))
                     {
-                        txtBrlanIPW.Text = data_readpcbasn["PCBASN"];
+                        txtBrlanIPW.Text = data_read_dbimei["PCBASN"];
                         if (!WriteBrLanIP(ref p_msg))
                         {
                             return false;
@@ -579,9 +579,9 @@ namespace WriteNumberTools
                 }
                 if (Global.oneKeyRead.VCardID)
                 {
-                    if (data_readpcbasn != null && data_readpcbasn.ContainsKey("VICCID"))
+                    if (data_read_dbimei != null && data_read_dbimei.ContainsKey("VICCID"))
                     {
-                        this.txtWVCardID.Text = data_readpcbasn["VICCID"];
+                        this.txtWVCardID.Text = data_read_dbimei["VICCID"];
                         if (!WriteVCARDID(ref p_msg))
                         {
                             return false;
